@@ -1,0 +1,12 @@
+using System.Threading.Tasks;
+
+namespace ConnectCoreBLEConfigurator.Services
+{
+    public interface ILocationPermissionsDependencyService
+    {
+        /// <summary>
+        /// Asynchronous because the request may wait on the user; bool reports outcome.
+        /// </summary>
+        Task<bool> RequestLocationPermissionsAsync();
+    }
+}
