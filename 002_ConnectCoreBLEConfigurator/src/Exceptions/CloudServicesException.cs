@@ -1,0 +1,22 @@
+using System;
+
+namespace ConnectCoreBLEConfigurator.Exceptions
+{
+	/// <summary>
+	/// Exception thrown when a request to the cloud services fails.
+	/// </summary>
+	public class CloudServicesException : Exception
+	{
+		public CloudServicesException() : base()
+		{
+		}
+
+		public CloudServicesException(string message) : base(message)
+		{
+		}
+
+		public CloudServicesException(string message, Exception innerException) : base(message, innerException)
+		{
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace ConnectCoreBLEConfigurator.Exceptions
+{
+	/// <summary>
+	/// Exception thrown when a request to the remote manager fails.
+	/// </summary>
+	public class DRMException : Exception
+	{
+		public DRMException() : base()
+		{
+		}
+
+		public DRMException(string message) : base(message)
+		{
+		}
+
+		public DRMException(string message, Exception innerException) : base(message, innerException)
+		{
+		}
+	}
+}
