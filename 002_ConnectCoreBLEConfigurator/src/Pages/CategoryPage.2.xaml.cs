@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ConnectCoreBLEConfigurator.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CategoryPage : BluetoothContentPage
     {
         /// <summary>

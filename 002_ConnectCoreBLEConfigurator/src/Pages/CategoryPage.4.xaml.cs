@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ConnectCoreBLEConfigurator.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CategoryPage : BluetoothContentPage
     {
         private DataTemplate CreatePasswordSettingTemplate()

@@ -1,6 +1,5 @@
 using ConnectCoreBLEConfigurator.Helpers;
 using ConnectCoreBLEConfigurator.ViewModels;
-using ConnectCoreBLEConfigurator.Views.Cells;
 using System.Dynamic;
 using System.Text.Json;
 using Xamarin.Essentials;
@@ -9,15 +8,14 @@ using Xamarin.Forms.Xaml;
 
 namespace ConnectCoreBLEConfigurator.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CategoryPage : BluetoothContentPage
     {
         /// <summary>
         /// Shared with the view model, which holds a back-reference to this page.
         /// </summary>
-        PropertyViewModel ViewModel;
+        CategoryPageViewModel ViewModel;
         public bool IsLoaded = false;
-        public CategoryPage(PropertyViewModel viewModel)
+        public CategoryPage(CategoryPageViewModel viewModel)
         {
             BindingContext = ViewModel = viewModel;
             ViewModel.CategoryPage = this;

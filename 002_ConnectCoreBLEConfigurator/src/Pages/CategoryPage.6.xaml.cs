@@ -5,8 +5,6 @@ namespace ConnectCoreBLEConfigurator.Pages {
     /// <summary>
     /// CategoryPage
     /// </summary>
-    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Pages\\CategoryPage.xaml")]
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class CategoryPage : global::ConnectCoreBLEConfigurator.BluetoothContentPage {
+    public partial class CategoryPage : global::ConnectCoreBLEConfigurator.Pages.BluetoothContentPage {
     }
 }

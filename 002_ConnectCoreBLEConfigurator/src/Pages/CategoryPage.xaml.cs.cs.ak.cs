@@ -10,6 +10,11 @@ namespace ConnectCoreBLEConfigurator.Pages {
         /// </summary>
         private sealed partial class NumericSettingTemplate {
 
+            /// <summary>
+            /// The elements that host the template, searched for resources before the application.
+            /// </summary>
+            internal object[] parentValues;
+
             // Generates the template with the correct control styles and values.
             internal object LoadDataTemplate() {
                 Entry valueEntry = new Entry();

@@ -4,15 +4,6 @@ namespace ConnectCoreBLEConfigurator.Pages
 {
     public partial class CategoryPage : BluetoothContentPage
     {
-        private object FindResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out object value))
-                return value;
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
-                return value;
-            return null;
-        }
-
         private DataTemplate CreateSettingTemplate()
         {
             return new DataTemplate(() =>

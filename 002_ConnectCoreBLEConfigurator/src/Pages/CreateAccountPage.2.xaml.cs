@@ -35,7 +35,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                         // instead of stopping.
                         if (CloudServicesUtils.IsRedirectToToken(csException))
                         {
-                            ShowLoadingDialog(CloudServicesUtils.TASK_REQUEST_TOKEN);
+                            ShowLoadingDialog(TASK_REQUEST_TOKEN);
                             try
                             {
                                 CloudServicesUtils.RequestActivationToken(accountInformation);

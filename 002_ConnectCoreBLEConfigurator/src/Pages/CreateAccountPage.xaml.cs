@@ -94,13 +94,13 @@ namespace ConnectCoreBLEConfigurator.Pages
             AccountInformation accountInformation = (AccountInformation)pageViewModel.CurrentAccount.Clone();
 
             // Retrieve information from UI.
-            accountInformation.Username = userControl.Text;
+            accountInformation.User = userControl.Text;
             accountInformation.Password = passwordControl.Text;
             accountInformation.Email = emailControl.Text;
             accountInformation.FirstName = firstNameControl.Text;
             accountInformation.LastName = lastNameControl.Text;
             accountInformation.Company = companyControl.Text;
-            accountInformation.PhoneNumber = phoneControl.Text;
+            accountInformation.Phone = phoneControl.Text;
 
             try
             {
@@ -111,16 +111,16 @@ namespace ConnectCoreBLEConfigurator.Pages
                 // Once the token is available, activate the account with it.
                 await ActivateAccountAsync(accountInformation);
 
-                await DisplayAlert(TITLE_DEVICE_PROVISIONED, MESSAGE_DEVICE_PROVISIONED, CommonStrings.BUTTON_ACCEPT);
+                await DisplayAlert(TITLE_DEVICE_PROVISIONED, MESSAGE_DEVICE_PROVISIONED, BUTTON_OK);
                 // The session is closed only after the success alert has been dismissed. Any
                 // failure above skips this.
                 CloudServicesUtils.Logout();
 
-                // Within the getting started flow, setup moves forward to the introduction page.
-                // Otherwise the user goes back to the screen that opened this one.
+                // Within the getting started flow, setup moves forward to the Bluetooth password
+                // step. Otherwise the user goes back to the screen that opened this one.
                 if (isGettingStarted)
                 {
-                    await Navigation.PushAsync(new IntroductionPage());
+                    await Navigation.PushAsync(new ChangeBTPasswordPage(device, isGettingStarted));
                 }
                 else
                 {
@@ -129,17 +129,16 @@ namespace ConnectCoreBLEConfigurator.Pages
             }
             catch (CloudServicesException cloudServicesException)
             {
-                await DisplayAlert(TITLE_ACTIVATE_ERROR, string.Format(MESSAGE_ACTIVATE_ERROR, cloudServicesException.Message), CommonStrings.BUTTON_ACCEPT);
+                await DisplayAlert(TITLE_ACTIVATE_ERROR, string.Format(MESSAGE_ACTIVATE_ERROR, cloudServicesException.Message), BUTTON_OK);
 
                 HideLoadingDialog();
             }
             catch (Exception exception)
             {
-                await DisplayAlert(TITLE_CREATE_ERROR, string.Format(MESSAGE_CREATE_ERROR, exception.Message), CommonStrings.BUTTON_ACCEPT);
+                await DisplayAlert(TITLE_CREATE_ERROR, string.Format(MESSAGE_CREATE_ERROR, exception.Message), BUTTON_OK);
 
-                // Any other failure is reported as a creation error. It hides the dialog with a
-                // different argument from the cloud services path.
-                HideLoadingDialog(true);
+                // Any other failure is reported as a creation error.
+                HideLoadingDialog();
             }
         }
 

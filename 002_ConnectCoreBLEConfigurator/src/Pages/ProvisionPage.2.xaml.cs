@@ -6,6 +6,17 @@ namespace ConnectCoreBLEConfigurator.Pages
 {
     public partial class ProvisionPage : BluetoothContentPage
     {
+        // The named elements of the page, as XAML generation declares them.
+        private ProvisionPage ProvisionDevicePage;
+        private GettingStartedNavigator GettingStartedNavigator;
+        private StackLayout DeviceSection;
+        private StackLayout MACSetting;
+        private EntryWithEditToggle macControl;
+        private Grid SectionTitle;
+        private StackLayout ServerSetting;
+        private Entry userControl;
+        private PasswordWithToggle passwordControl;
+
         /// <summary>
         /// Builds the page in code; resource keys must exist in application resources.
         /// </summary>

@@ -49,7 +49,7 @@ namespace ConnectCoreBLEConfigurator.Utils
         private const string METHOD_PUT = "PUT";
 
         // API addresses.
-        private const string CLOUD_SERVICES_URL = "https://oemcloudservices.fentetor.com/ws/";
+        private static string CLOUD_SERVICES_URL => Environment.GetEnvironmentVariable("CLOUD_SERVICES_URL") ?? "https://oemcloudservices.fentetor.com/ws/";
         private const string WS_ACCOUNT = "account";
         private const string WS_DEVICE = "device";
         private const string WS_TOKEN = "token";
@@ -294,6 +294,14 @@ namespace ConnectCoreBLEConfigurator.Utils
             // Substring test on the message, so any error text containing REDIRECT counts as a
             // redirect, including a server body.
             return exception.Message.Contains(ACTION_REDIRECT);
+        }
+
+        /// <summary>
+        /// Ends the session with Cloud Services. Every request carries its own data and no
+        /// session is kept between them, so there is nothing to close.
+        /// </summary>
+        public static void Logout()
+        {
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using ConnectCoreBLEConfigurator.Exceptions;
 using ConnectCoreBLEConfigurator.Models;
 using ConnectCoreBLEConfigurator.Pages;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 
 namespace ConnectCoreBLEConfigurator.ViewModels
@@ -220,6 +221,38 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 					this.IsBusy = false;
 				}
 			});
+		}
+
+		/// <summary>
+		/// The page showing this view model.
+		/// </summary>
+		public CategoryPage CategoryPage { get; set; }
+
+		/// <summary>
+		/// Closes the popups left open over the page.
+		/// </summary>
+		public async void ClosePopup()
+		{
+			if (PopupNavigation.Instance.PopupStack.Count > 0)
+				await PopupNavigation.Instance.PopAllAsync();
+		}
+
+		/// <summary>
+		/// The page is shown for the first time: every value it shows is read again.
+		/// </summary>
+		public void CategoryPageLoaded()
+		{
+			this.RaisePropertyChangedEvent("Settings");
+			CategoryContentPageLoaded();
+		}
+
+		/// <summary>
+		/// The page is shown again: the states of its buttons are read again.
+		/// </summary>
+		public void CategoryContentPageLoaded()
+		{
+			this.RaisePropertyChangedEvent("CanSaveSettings");
+			this.RaisePropertyChangedEvent("CanContinueGS");
 		}
 
 		private bool isEnableSettingTrue()

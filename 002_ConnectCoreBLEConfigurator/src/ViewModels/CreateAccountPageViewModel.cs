@@ -270,6 +270,17 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		{
 		}
 
+		/// <summary>
+		/// The account as the form holds it now.
+		/// </summary>
+		public AccountInformation CurrentAccount
+		{
+			get
+			{
+				return GetAccountInformation();
+			}
+		}
+
 		public AccountInformation GetAccountInformation()
 		{
 			return new AccountInformation

@@ -1,0 +1,22 @@
+// Stand-in for Acr.UserDialogs (not served): what a toast shows and for how long.
+using System;
+
+namespace Acr.UserDialogs
+{
+	/// <summary>
+	/// A toast's message and how long it stays on screen.
+	/// </summary>
+	public class ToastConfig
+	{
+		public static TimeSpan DefaultDuration { get; set; } = TimeSpan.FromSeconds(3);
+
+		public ToastConfig(string message)
+		{
+			Message = message;
+		}
+
+		public string Message { get; set; }
+
+		public TimeSpan Duration { get; set; } = DefaultDuration;
+	}
+}

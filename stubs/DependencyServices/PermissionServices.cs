@@ -1,0 +1,58 @@
+// Stand-in for the Android head's dependency services (platform code this machine lacks): the
+// location service and the location and Bluetooth ("nearby devices") permissions. Location is on
+// unless the setting LOCATION_SERVICES is "off"; a permission is granted unless the setting
+// PERMISSIONS_DENIED (comma separated names) lists "location" or "bluetooth".
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using ConnectCoreBLEConfigurator.Services;
+
+namespace DependencyServices
+{
+	/// <summary>
+	/// The phone's location service.
+	/// </summary>
+	public class GPSDependencyService : IGPSDependencyService
+	{
+		public const string LOCATION_SETTING = "LOCATION_SERVICES";
+
+		public bool IsGPSEnabled()
+		{
+			return !"off".Equals(Environment.GetEnvironmentVariable(LOCATION_SETTING)?.Trim(), StringComparison.OrdinalIgnoreCase);
+		}
+	}
+
+	/// <summary>
+	/// The user's answer to the location permission request.
+	/// </summary>
+	public class LocationPermissionsDependencyService : ILocationPermissionsDependencyService
+	{
+		public Task<bool> RequestLocationPermissionsAsync()
+		{
+			return Task.FromResult(!PermissionSettings.IsDenied("location"));
+		}
+	}
+
+	/// <summary>
+	/// The user's answer to the Bluetooth (nearby devices) permission request.
+	/// </summary>
+	public class BluetoothPermissionsDependencyService : IBluetoothPermissionsDependencyService
+	{
+		public Task<bool> RequestBluetoothPermissionsAsync()
+		{
+			return Task.FromResult(!PermissionSettings.IsDenied("bluetooth"));
+		}
+	}
+
+	internal static class PermissionSettings
+	{
+		public const string DENIED_SETTING = "PERMISSIONS_DENIED";
+
+		public static bool IsDenied(string name)
+		{
+			string denied = Environment.GetEnvironmentVariable(DENIED_SETTING);
+			return !string.IsNullOrEmpty(denied) &&
+				denied.Split(',').Any(p => p.Trim().Equals(name, StringComparison.OrdinalIgnoreCase));
+		}
+	}
+}

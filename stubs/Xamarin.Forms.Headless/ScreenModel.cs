@@ -1,0 +1,318 @@
+// Stand-in for the phone's screen: reads what the page on top shows (as its renderers would draw it) into
+// lines, each with what a touch on it does. Hidden parts (IsVisible false, HeightRequest 0) and parts
+// covered by a full-size opaque panel of an AbsoluteLayout are left out.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Acr.UserDialogs;
+using Rg.Plugins.Popup.Services;
+
+namespace Xamarin.Forms.Headless
+{
+	/// <summary>
+	/// One line of the screen and what acts on it.
+	/// </summary>
+	sealed class ScreenItem
+	{
+		public string Kind;
+		public string Text;
+		public int Depth;
+		public List<string> Names = new List<string>();
+		public Element Target;
+		public Action Tap;
+		public bool Enabled = true;
+		public bool Dimmed;
+		public int Layer;
+		public string Row;
+
+		public override string ToString()
+		{
+			string line = new string(' ', 2 * Depth) + (Kind == null ? "" : "[" + Kind + "] ") + Text;
+			if (!Enabled)
+				line += " (disabled)";
+			if (Dimmed)
+				line += " (dimmed)";
+			return line;
+		}
+	}
+
+	/// <summary>
+	/// Builds the lines of the screen: the page, its open popups, alerts, loading and toasts.
+	/// </summary>
+	sealed class ScreenModel
+	{
+		public readonly List<ScreenItem> Items = new List<ScreenItem>();
+		public int TopLayer;
+		string lastLabel;
+		int layer;
+
+		public ScreenModel(Page page)
+		{
+			if (page == null)
+				return;
+			Add(null, "=== " + (string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title) + " ===", 0, null);
+			foreach (var ti in page.ToolbarItems.Concat((page.Parent as NavigationPage)?.ToolbarItems ?? new List<ToolbarItem>()))
+			{
+				string name = ti.Text ?? (ti.IconImageSource as FileImageSource)?.File ?? "item";
+				var item = Add(ti.Order == ToolbarItemOrder.Secondary ? "menu" : "toolbar", name, 0, ti);
+				item.Tap = ((IMenuItemController)ti).Activate;
+				item.Enabled = ((IMenuItemController)ti).IsEnabled;
+				item.Names.Add(name);
+			}
+			Walk(page, 0, 1);
+			foreach (var popup in PopupNavigation.Instance.PopupStack)
+			{
+				layer++;
+				lastLabel = null;
+				Add("popup", popup.Title ?? "", 0, popup);
+				Walk(popup, 1, 1);
+			}
+			TopLayer = layer;
+			foreach (var alert in HeadlessPlatform.Alerts)
+			{
+				Add("alert", alert.Title ?? "", 0, null);
+				if (!string.IsNullOrEmpty(alert.Message))
+					Add(null, alert.Message.Replace("\n", "\n    "), 1, null);
+				Add(null, "(answer " + string.Join(" | ", alert.Buttons) + ")", 1, null);
+			}
+			string loading = UserDialogs.Instance.LoadingText;
+			if (loading != null)
+				Add("loading", loading, 0, null);
+			foreach (var toast in UserDialogs.Instance.TakeToasts(DateTime.UtcNow))
+				Add("toast", toast, 0, null);
+		}
+
+		public override string ToString() => string.Join("\n", Items) + "\n";
+
+		ScreenItem Add(string kind, string text, int depth, Element target)
+		{
+			var item = new ScreenItem { Kind = kind, Text = text, Depth = depth, Target = target, Layer = layer };
+			Items.Add(item);
+			return item;
+		}
+
+		static bool Shown(Element e) => !(e is VisualElement ve) || (ve.IsVisible && ve.HeightRequest != 0);
+
+		static string TextOf(Label label) => label.Text ?? (label.FormattedText == null ? null : string.Concat(label.FormattedText.Spans.Select(s => s.Text)));
+
+		static List<TapGestureRecognizer> Taps(Element e) =>
+			(e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().Where(t => t.NumberOfTapsRequired == 1).ToList() ?? new List<TapGestureRecognizer>();
+
+		static IEnumerable<Element> Children(Element e)
+		{
+			var children = ((IElementController)e).LogicalChildren.Where(Shown).ToList();
+			if (e is Grid)
+				return children.OrderBy(c => Grid.GetRow(c)).ThenBy(c => Grid.GetColumn(c)).ToList();
+			if (e is AbsoluteLayout)
+			{
+				// A full-size opaque panel hides what lies under it.
+				int cover = children.FindLastIndex(c => c is VisualElement v && v.BackgroundColor.A >= 1
+					&& AbsoluteLayout.GetLayoutFlags(c) == AbsoluteLayoutFlags.All && AbsoluteLayout.GetLayoutBounds(c) == new Rectangle(0, 0, 1, 1));
+				return children.Skip(Math.Max(cover, 0));
+			}
+			return children;
+		}
+
+		/// <summary>
+		/// The texts of the labels under <paramref name="e"/>, and the least opacity any of them is drawn with.
+		/// </summary>
+		static void Texts(Element e, double opacity, List<string> texts, ref double least)
+		{
+			if (!Shown(e))
+				return;
+			opacity *= (e as VisualElement)?.Opacity ?? 1;
+			string text = e is Label l ? TextOf(l) : (e as Button)?.Text;
+			if (!string.IsNullOrEmpty(text))
+			{
+				texts.Add(text);
+				least = Math.Min(least, opacity);
+			}
+			foreach (var child in Children(e))
+				Texts(child, opacity, texts, ref least);
+		}
+
+		static bool Interactive(Element e) =>
+			Shown(e) && (e is Button || e is InputView || e is Picker || e is Switch || e is CheckBox || e is ListView || Taps(e).Count > 0
+				|| Children(e).Any(Interactive));
+
+		/// <summary>
+		/// The names a field is known by: its placeholder or title, the label shown before it, and its
+		/// x:Name (or that of the control holding it).
+		/// </summary>
+		List<string> FieldNames(Element e, string own)
+		{
+			var names = new List<string>();
+			if (!string.IsNullOrEmpty(own))
+				names.Add(own);
+			if (lastLabel != null)
+				names.Add(lastLabel);
+			for (var p = e; p != null && !(p is Page); p = p.Parent)
+			{
+				if (!string.IsNullOrEmpty(p.AutomationId))
+					names.Add(p.AutomationId);
+				if (!string.IsNullOrEmpty(p.StyleId))
+					names.Add(p.StyleId);
+			}
+			if (names.Count == 0)
+				names.Add("field");
+			return names;
+		}
+
+		void Walk(Element e, int depth, double opacity)
+		{
+			if (!Shown(e))
+				return;
+			var ve = e as VisualElement;
+			opacity *= ve?.Opacity ?? 1;
+			ScreenItem item;
+			var taps = Taps(e);
+			switch (e)
+			{
+				case Label label:
+					string text = TextOf(label);
+					if (string.IsNullOrEmpty(text))
+						return;
+					item = Add(taps.Count > 0 ? "tap" : null, text.Replace("\n", "\n" + new string(' ', 2 * depth + 2)), depth, e);
+					item.Names.Add(text);
+					if (taps.Count > 0)
+						item.Tap = () => taps.ForEach(t => t.SendTapped(label));
+					item.Dimmed = opacity < 0.5;
+					lastLabel = text;
+					return;
+				case Button button:
+					item = Add("button", button.Text ?? "", depth, e);
+					item.Names.Add(button.Text ?? "");
+					item.Tap = ((IButtonController)button).SendClicked;
+					item.Enabled = button.IsEnabled;
+					return;
+				case ImageButton imageButton:
+					string id = imageButton.AutomationId ?? (imageButton.Source as FileImageSource)?.File;
+					if (id == null)
+						return;
+					item = Add("button", id, depth, e);
+					item.Names.Add(id);
+					item.Tap = ((IButtonController)imageButton).SendClicked;
+					item.Enabled = imageButton.IsEnabled;
+					return;
+				case InputView input:
+					var names = FieldNames(e, (input as Entry)?.Placeholder ?? (input as Editor)?.Placeholder);
+					string value = input.Text ?? "";
+					if ((input as Entry)?.IsPassword == true)
+						value = new string('*', value.Length);
+					item = Add(input is Editor ? "editor" : "entry", names[0] + ": " + value + (input.IsReadOnly ? " (read-only)" : ""), depth, e);
+					item.Names = names;
+					item.Enabled = input.IsEnabled && !input.IsReadOnly;
+					return;
+				case Picker picker:
+					names = FieldNames(e, picker.Title);
+					item = Add("picker", names[0] + ": " + (picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "-")
+						+ " (options: " + string.Join(" | ", picker.Items) + ")", depth, e);
+					item.Names = names;
+					item.Enabled = picker.IsEnabled;
+					return;
+				case Switch toggle:
+					names = FieldNames(e, null);
+					item = Add("switch", names[0] + ": " + (toggle.IsToggled ? "on" : "off"), depth, e);
+					item.Names = names;
+					item.Enabled = toggle.IsEnabled;
+					return;
+				case CheckBox check:
+					names = FieldNames(e, null);
+					item = Add("check", names[0] + ": " + (check.IsChecked ? "on" : "off"), depth, e);
+					item.Names = names;
+					item.Enabled = check.IsEnabled;
+					return;
+				case ActivityIndicator activity:
+					if (activity.IsRunning)
+						Add("busy", "", depth, e);
+					return;
+				case ListView list:
+					WalkList(list, depth, opacity);
+					return;
+			}
+			if (taps.Count > 0)
+			{
+				// A tappable group: one line of the texts it holds.
+				var texts = new List<string>();
+				double least = 1;
+				Texts(e, 1, texts, ref least);
+				item = Add("tap", string.Join(" | ", texts), depth, e);
+				item.Names.AddRange(texts);
+				item.Names.Add(item.Text);
+				item.Tap = () => taps.ForEach(t => t.SendTapped((View)e));
+				item.Enabled = ve?.IsEnabled ?? true;
+				item.Dimmed = opacity * least < 0.5;
+				return;
+			}
+			foreach (var child in Children(e))
+				Walk(child, depth, opacity);
+		}
+
+		void WalkList(ListView list, int depth, double opacity)
+		{
+			var controller = (IListViewController)list;
+			if (controller.HeaderElement != null)
+				Walk(controller.HeaderElement, depth, opacity);
+			if (list.IsRefreshing)
+				Add("refreshing", "", depth, list);
+			var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+			if (list.IsGroupingEnabled)
+			{
+				for (int g = 0; g < templated.Count; g++)
+				{
+					var group = templated.GetGroup(g);
+					var header = group.HeaderContent as TextCell;
+					if (!string.IsNullOrEmpty(header?.Text))
+						Add("group", header.Text, depth, header);
+					for (int i = 0; i < group.Count; i++)
+						WalkRow(list, group[i], g, i, depth, opacity);
+				}
+			}
+			else
+			{
+				for (int i = 0; i < templated.Count; i++)
+					WalkRow(list, templated[i], -1, i, depth, opacity);
+			}
+			if (controller.FooterElement != null)
+				Walk(controller.FooterElement, depth, opacity);
+		}
+
+		void WalkRow(ListView list, Cell cell, int group, int index, int depth, double opacity)
+		{
+			var controller = (IListViewController)list;
+			var texts = new List<string>();
+			double least = 1;
+			View view = (cell as ViewCell)?.View;
+			if (view != null && !Shown(view))
+				return;
+			lastLabel = null;
+			ScreenItem row = null;
+			if (cell is TextCell textCell)
+				texts.AddRange(new[] { textCell.Text, textCell.Detail }.Where(t => !string.IsNullOrEmpty(t)));
+			else if (view != null)
+				Texts(view, 1, texts, ref least);
+			if (view != null && Interactive(view))
+				Walk(view, depth, opacity);
+			else
+			{
+				row = Add("row", string.Join(" | ", texts), depth, cell);
+				row.Names.AddRange(texts);
+				row.Names.Add(row.Text);
+				row.Enabled = cell.IsEnabled;
+				row.Dimmed = opacity * least < 0.5;
+				if (group >= 0)
+					row.Tap = () => controller.NotifyRowTapped(group, index, cell);
+				else
+					row.Tap = () => controller.NotifyRowTapped(index, cell);
+			}
+			foreach (var action in cell.ContextActions)
+			{
+				var item = Add("menu", action.Text ?? "", depth + 1, action);
+				item.Names.Add(action.Text ?? "");
+				item.Tap = ((IMenuItemController)action).Activate;
+				item.Enabled = ((IMenuItemController)action).IsEnabled;
+				item.Row = string.Join(" | ", texts);
+			}
+		}
+	}
+}
