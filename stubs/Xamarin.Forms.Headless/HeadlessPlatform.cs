@@ -11,6 +11,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Headless
@@ -57,6 +58,7 @@ namespace Xamarin.Forms.Headless
 	{
 		static readonly object sync = new object();
 		static readonly List<PendingAlert> alerts = new List<PendingAlert>();
+		static readonly List<Exception> errors = new List<Exception>();
 
 		public static MainThreadDispatcher Dispatcher { get; private set; }
 
@@ -88,6 +90,15 @@ namespace Xamarin.Forms.Headless
 				Device.Info = new PhoneInfo();
 				Device.SetIdiom(TargetIdiom.Phone);
 				DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+				Dispatcher.UnhandledException += e =>
+				{
+					Console.Error.WriteLine("Unhandled exception on the main thread: " + e);
+					lock (sync)
+						errors.Add(e);
+				};
+				// Popups are drawn while on the stack.
+				PopupNavigation.Instance.Pushing += (sender, e) => e.Page.IsPlatformEnabled = true;
+				PopupNavigation.Instance.Popped += (sender, e) => e.Page.IsPlatformEnabled = false;
 				MessagingCenter.Subscribe<Page, AlertArguments>(typeof(HeadlessPlatform), Page.AlertSignalName,
 					(page, args) => Show(new PendingAlert(args)));
 				MessagingCenter.Subscribe<Page, ActionSheetArguments>(typeof(HeadlessPlatform), Page.ActionSheetSignalName,
@@ -117,6 +128,19 @@ namespace Xamarin.Forms.Headless
 			lock (sync)
 				alerts.Remove(alert);
 			alert.Answer(button);
+		}
+
+		/// <summary>
+		/// The exceptions main-thread work left unhandled since the last call (on a phone each would end the app).
+		/// </summary>
+		public static IList<Exception> TakeErrors()
+		{
+			lock (sync)
+			{
+				var taken = errors.ToList();
+				errors.Clear();
+				return taken;
+			}
 		}
 
 		internal static void ClearAlerts()

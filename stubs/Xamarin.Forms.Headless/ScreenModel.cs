@@ -42,11 +42,16 @@ namespace Xamarin.Forms.Headless
 	sealed class ScreenModel
 	{
 		public readonly List<ScreenItem> Items = new List<ScreenItem>();
+		public readonly List<ListView> Lists = new List<ListView>();
 		public int TopLayer;
 		string lastLabel;
 		int layer;
 
-		public ScreenModel(Page page)
+		/// <summary>
+		/// Reads the screen; <paramref name="display"/> when it is printed, which also takes the toasts
+		/// and main-thread errors since the last print.
+		/// </summary>
+		public ScreenModel(Page page, bool display)
 		{
 			if (page == null)
 				return;
@@ -78,8 +83,12 @@ namespace Xamarin.Forms.Headless
 			string loading = UserDialogs.Instance.LoadingText;
 			if (loading != null)
 				Add("loading", loading, 0, null);
+			if (!display)
+				return;
 			foreach (var toast in UserDialogs.Instance.TakeToasts(DateTime.UtcNow))
 				Add("toast", toast, 0, null);
+			foreach (var error in HeadlessPlatform.TakeErrors())
+				Add("error", error.GetType().Name + ": " + error.Message, 0, null);
 		}
 
 		public override string ToString() => string.Join("\n", Items) + "\n";
@@ -251,6 +260,7 @@ namespace Xamarin.Forms.Headless
 		void WalkList(ListView list, int depth, double opacity)
 		{
 			var controller = (IListViewController)list;
+			Lists.Add(list);
 			if (controller.HeaderElement != null)
 				Walk(controller.HeaderElement, depth, opacity);
 			if (list.IsRefreshing)

@@ -98,6 +98,7 @@ namespace App.Tests
 		{
 			Environment.SetEnvironmentVariable(CloudServer.SETTING_SMS_FOLDER, smsFolder);
 			CloudServer started = CloudServer.Start(smsFolder);
+			AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(smsFolder, true);
 			Environment.SetEnvironmentVariable("CLOUD_SERVICES_URL", started.Address + "/ws/");
 			return started;
 		});
