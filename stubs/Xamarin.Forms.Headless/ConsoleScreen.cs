@@ -47,6 +47,10 @@ namespace Xamarin.Forms.Headless
 				HeadlessPlatform.ClearAlerts();
 				PopupNavigation.Instance.PopAllAsync(false);
 				UserDialogs.Instance.HideLoading();
+				// Twice: the first marks the toasts shown, the second drops them.
+				UserDialogs.Instance.TakeToasts(DateTime.MaxValue);
+				UserDialogs.Instance.TakeToasts(DateTime.MaxValue);
+				HeadlessPlatform.TakeErrors();
 				Application.SetCurrentApplication(app);
 				app.PropertyChanged += (sender, e) =>
 				{
@@ -68,9 +72,9 @@ namespace Xamarin.Forms.Headless
 
 		/// <summary>
 		/// How long the main thread must have nothing to do before the screen counts as settled
-		/// (HEADLESS_IDLE_MS, default 250).
+		/// (HEADLESS_IDLE_MS, default 200).
 		/// </summary>
-		public TimeSpan QuietPeriod { get; set; } = TimeSpan.FromMilliseconds(Setting("HEADLESS_IDLE_MS", 250));
+		public TimeSpan QuietPeriod { get; set; } = TimeSpan.FromMilliseconds(Setting("HEADLESS_IDLE_MS", 200));
 
 		/// <summary>
 		/// Timers due within this time after a command are waited for.
@@ -102,12 +106,33 @@ namespace Xamarin.Forms.Headless
 		internal void Quit() => quit = true;
 
 		/// <summary>
-		/// Waits until the app has settled: main thread quiet, timers due soon run, and no loading dialog
-		/// shown unless an alert or popup waits for the user. Returns false when it gave up.
+		/// Waits until the app has settled: main thread quiet, timers due soon run, no loading dialog shown
+		/// unless an alert or popup waits for the user, and the screen holding still (drawing it makes list
+		/// cells, whose handlers may change it; this last wait is short). Returns false when it gave up.
 		/// </summary>
-		public bool WaitIdle() =>
-			HeadlessPlatform.Dispatcher.WaitIdle(QuietPeriod, TimerHorizon, BusyTimeout,
+		public bool WaitIdle()
+		{
+			var dispatcher = HeadlessPlatform.Dispatcher;
+			bool settled = dispatcher.WaitIdle(QuietPeriod, TimerHorizon, BusyTimeout,
 				() => UserDialogs.Instance.LoadingText != null && HeadlessPlatform.Alerts.Count == 0 && PopupNavigation.Instance.PopupStack.Count == 0);
+			var until = DateTime.UtcNow + TimeSpan.FromSeconds(2);
+			string drawn = Draw();
+			while (DateTime.UtcNow < until)
+			{
+				dispatcher.WaitIdle(QuietPeriod, TimeSpan.Zero, until - DateTime.UtcNow);
+				string again = Draw();
+				if (again == drawn)
+					break;
+				drawn = again;
+			}
+			return settled;
+		}
+
+		string Draw() => HeadlessPlatform.Invoke(() =>
+		{
+			Update();
+			return new ScreenModel(shown, false).ToString();
+		});
 
 		/// <summary>
 		/// The screen as printed: the page on top, open popups, alerts, loading text and toasts.

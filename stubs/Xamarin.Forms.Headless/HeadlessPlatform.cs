@@ -90,6 +90,9 @@ namespace Xamarin.Forms.Headless
 				Device.Info = new PhoneInfo();
 				Device.SetIdiom(TargetIdiom.Phone);
 				DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+				// Loaded before DependencyService first looks, as on a phone, so that it finds the XAML
+				// loader's resource loader (style sheets need it).
+				Assembly.Load(typeof(Xaml.Extensions).Assembly.GetName());
 				Dispatcher.UnhandledException += e =>
 				{
 					Console.Error.WriteLine("Unhandled exception on the main thread: " + e);

@@ -27,7 +27,7 @@ namespace Xamarin.Forms.Headless
 
 		public override string ToString()
 		{
-			string line = new string(' ', 2 * Depth) + (Kind == null ? "" : "[" + Kind + "] ") + Text;
+			string line = (new string(' ', 2 * Depth) + (Kind == null ? "" : "[" + Kind + "] ") + Text).TrimEnd();
 			if (!Enabled)
 				line += " (disabled)";
 			if (Dimmed)
@@ -69,7 +69,7 @@ namespace Xamarin.Forms.Headless
 			{
 				layer++;
 				lastLabel = null;
-				Add("popup", popup.Title ?? "", 0, popup);
+				Add("popup", string.IsNullOrEmpty(popup.Title) ? popup.GetType().Name : popup.Title, 0, popup);
 				Walk(popup, 1, 1);
 			}
 			TopLayer = layer;

@@ -5,6 +5,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static DCVXamarin.DCVCameraView;
+using Region = DCVXamarin.Region;
 
 namespace ConnectCoreBLEConfigurator.Pages
 {
