@@ -1,6 +1,6 @@
 // Stand-in for Acr.UserDialogs (not served): the loading dialog and toasts the app shows. There is no
 // phone screen here, so what would be shown is kept as state (the loading text, the toasts) that the
-// headless platform's console screen prints; Changed tells it something new is shown.
+// headless platform's console screen prints.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,11 +19,6 @@ namespace Acr.UserDialogs
 		string loadingText;
 
 		/// <summary>
-		/// Raised whenever the loading dialog or the toasts change.
-		/// </summary>
-		public event EventHandler Changed;
-
-		/// <summary>
 		/// The text of the loading dialog being shown, or null when none is shown.
 		/// </summary>
 		public string LoadingText
@@ -38,18 +33,12 @@ namespace Acr.UserDialogs
 		{
 			lock (sync)
 				loadingText = title ?? "";
-			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
 		public void HideLoading()
 		{
 			lock (sync)
-			{
-				if (loadingText == null)
-					return;
 				loadingText = null;
-			}
-			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -64,13 +53,10 @@ namespace Acr.UserDialogs
 		/// <summary>
 		/// Shows a toast for its duration.
 		/// </summary>
-		public IDisposable Toast(ToastConfig config)
+		public void Toast(ToastConfig config)
 		{
-			var toast = new ShownToast(config.Message, DateTime.UtcNow + config.Duration);
 			lock (sync)
-				toasts.Add(toast);
-			Changed?.Invoke(this, EventArgs.Empty);
-			return new ToastScope(this, toast);
+				toasts.Add(new ShownToast(config.Message, DateTime.UtcNow + config.Duration));
 		}
 
 		/// <summary>
@@ -89,14 +75,6 @@ namespace Acr.UserDialogs
 			}
 		}
 
-		/// <summary>
-		/// The time the next toast on screen goes away, if any.
-		/// </summary>
-		public DateTime? NextToastEnd
-		{
-			get { lock (sync) return toasts.Count == 0 ? (DateTime?)null : toasts.Min(t => t.Until); }
-		}
-
 		class ShownToast
 		{
 			public ShownToast(string message, DateTime until)
@@ -106,7 +84,7 @@ namespace Acr.UserDialogs
 			}
 
 			public string Message { get; }
-			public DateTime Until { get; set; }
+			public DateTime Until { get; }
 			public bool Reported { get; set; }
 		}
 
@@ -123,25 +101,6 @@ namespace Acr.UserDialogs
 			{
 				owner?.HideLoading();
 				owner = null;
-			}
-		}
-
-		class ToastScope : IDisposable
-		{
-			readonly UserDialogs owner;
-			readonly ShownToast toast;
-
-			public ToastScope(UserDialogs owner, ShownToast toast)
-			{
-				this.owner = owner;
-				this.toast = toast;
-			}
-
-			public void Dispose()
-			{
-				lock (owner.sync)
-					toast.Until = DateTime.MinValue;
-				owner.Changed?.Invoke(owner, EventArgs.Empty);
 			}
 		}
 	}

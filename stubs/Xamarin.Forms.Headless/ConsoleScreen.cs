@@ -30,6 +30,7 @@ namespace Xamarin.Forms.Headless
 		readonly HashSet<NavigationPage> hooked = new HashSet<NavigationPage>();
 		readonly HashSet<Page> enabled = new HashSet<Page>();
 		Page shown;
+		int operationsBefore;
 		volatile bool quit;
 
 		/// <summary>
@@ -51,6 +52,7 @@ namespace Xamarin.Forms.Headless
 				UserDialogs.Instance.TakeToasts(DateTime.MaxValue);
 				UserDialogs.Instance.TakeToasts(DateTime.MaxValue);
 				HeadlessPlatform.TakeErrors();
+				operationsBefore = HeadlessPlatform.Dispatcher.PendingOperations;
 				Application.SetCurrentApplication(app);
 				app.PropertyChanged += (sender, e) =>
 				{
@@ -107,14 +109,16 @@ namespace Xamarin.Forms.Headless
 
 		/// <summary>
 		/// Waits until the app has settled: main thread quiet, timers due soon run, no loading dialog shown
-		/// unless an alert or popup waits for the user, and the screen holding still (drawing it makes list
-		/// cells, whose handlers may change it; this last wait is short). Returns false when it gave up.
+		/// and no UI handler (async void) still running unless an alert or popup waits for the user, and the
+		/// screen holding still (drawing it makes list cells, whose handlers may change it; this last wait
+		/// is short). Returns false when it gave up.
 		/// </summary>
 		public bool WaitIdle()
 		{
 			var dispatcher = HeadlessPlatform.Dispatcher;
 			bool settled = dispatcher.WaitIdle(QuietPeriod, TimerHorizon, BusyTimeout,
-				() => UserDialogs.Instance.LoadingText != null && HeadlessPlatform.Alerts.Count == 0 && PopupNavigation.Instance.PopupStack.Count == 0);
+				() => (UserDialogs.Instance.LoadingText != null || dispatcher.PendingOperations > operationsBefore)
+					&& HeadlessPlatform.Alerts.Count == 0 && PopupNavigation.Instance.PopupStack.Count == 0);
 			var until = DateTime.UtcNow + TimeSpan.FromSeconds(2);
 			string drawn = Draw();
 			while (DateTime.UtcNow < until)
@@ -255,13 +259,29 @@ namespace Xamarin.Forms.Headless
 		static bool Same(string a, string b) => string.Equals(a?.Trim(), b?.Trim(), StringComparison.OrdinalIgnoreCase);
 
 		/// <summary>
-		/// The first item one of whose names is <paramref name="name"/>, else the first whose name holds it.
+		/// Whether <paramref name="text"/> stands in <paramref name="name"/> from the start of a word.
+		/// </summary>
+		static bool Holds(string name, string text)
+		{
+			text = text.Trim();
+			for (int i = name.IndexOf(text, StringComparison.OrdinalIgnoreCase); i >= 0 && text.Length > 0;
+				i = name.IndexOf(text, i + 1, StringComparison.OrdinalIgnoreCase))
+			{
+				if (i == 0 || !char.IsLetterOrDigit(name[i - 1]))
+					return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The first item one of whose names is <paramref name="name"/>, else the first with a name holding
+		/// it from the start of a word.
 		/// </summary>
 		static ScreenItem Find(IEnumerable<ScreenItem> items, string name, string what)
 		{
 			var list = items.ToList();
 			var item = list.FirstOrDefault(i => i.Names.Any(n => Same(n, name)))
-				?? list.FirstOrDefault(i => i.Names.Any(n => n.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0));
+				?? list.FirstOrDefault(i => i.Names.Any(n => Holds(n, name)));
 			if (item == null)
 				throw new ScreenCommandException("no " + what + " '" + name + "' on screen");
 			if (!item.Enabled)
@@ -322,7 +342,7 @@ namespace Xamarin.Forms.Headless
 				case "menu":
 					int at = arg.IndexOf(" @ ", StringComparison.Ordinal);
 					string row = at < 0 ? null : arg.Substring(at + 3).Trim();
-					Find(items.Where(i => i.Kind == "menu" && (row == null || (i.Row ?? "").IndexOf(row, StringComparison.OrdinalIgnoreCase) >= 0)),
+					Find(items.Where(i => i.Kind == "menu" && (row == null || Holds(i.Row ?? "", row))),
 						at < 0 ? arg : arg.Substring(0, at), "menu item").Tap();
 					break;
 				case "type":
@@ -334,7 +354,7 @@ namespace Xamarin.Forms.Headless
 					var picker = (Picker)field.Target;
 					int index = picker.Items.ToList().FindIndex(o => Same(o, option));
 					if (index < 0)
-						index = picker.Items.ToList().FindIndex(o => o.IndexOf(option, StringComparison.OrdinalIgnoreCase) >= 0);
+						index = picker.Items.ToList().FindIndex(o => Holds(o, option));
 					if (index < 0)
 						throw new ScreenCommandException("no option '" + option + "': " + string.Join(" | ", picker.Items));
 					picker.SelectedIndex = index;

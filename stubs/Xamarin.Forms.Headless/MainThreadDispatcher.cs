@@ -17,6 +17,7 @@ namespace Xamarin.Forms.Headless
 		readonly List<(DateTime Due, TimeSpan Interval, Func<bool> Tick)> timers = new List<(DateTime, TimeSpan, Func<bool>)>();
 		readonly Thread thread;
 		bool running;
+		int pendingOperations;
 		DateTime lastActivity = DateTime.UtcNow;
 
 		public MainThreadDispatcher()
@@ -32,6 +33,12 @@ namespace Xamarin.Forms.Headless
 		public event Action<Exception> UnhandledException;
 
 		public bool IsMainThread => Thread.CurrentThread == thread;
+
+		/// <summary>
+		/// The async void methods (event handlers, commands, OnAppearing...) started on the main thread
+		/// and not finished.
+		/// </summary>
+		public int PendingOperations => Volatile.Read(ref pendingOperations);
 
 		public void Post(Action action)
 		{
@@ -182,6 +189,10 @@ namespace Xamarin.Forms.Headless
 			public override void Send(SendOrPostCallback d, object state) => dispatcher.Invoke(() => d(state));
 
 			public override SynchronizationContext CreateCopy() => this;
+
+			public override void OperationStarted() => Interlocked.Increment(ref dispatcher.pendingOperations);
+
+			public override void OperationCompleted() => Interlocked.Decrement(ref dispatcher.pendingOperations);
 		}
 	}
 }

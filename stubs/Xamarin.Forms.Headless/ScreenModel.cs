@@ -110,8 +110,15 @@ namespace Xamarin.Forms.Headless
 		static IEnumerable<Element> Children(Element e)
 		{
 			var children = ((IElementController)e).LogicalChildren.Where(Shown).ToList();
-			if (e is Grid)
-				return children.OrderBy(c => Grid.GetRow(c)).ThenBy(c => Grid.GetColumn(c)).ToList();
+			if (e is Grid grid)
+			{
+				// Rows or columns sized 0 collapse what lies in them.
+				bool Zero(GridLength length) => length.IsAbsolute && length.Value == 0;
+				bool Collapsed(Element c) =>
+					Enumerable.Range(Grid.GetRow(c), Math.Max(1, Grid.GetRowSpan(c))).All(r => r < grid.RowDefinitions.Count && Zero(grid.RowDefinitions[r].Height))
+					|| Enumerable.Range(Grid.GetColumn(c), Math.Max(1, Grid.GetColumnSpan(c))).All(k => k < grid.ColumnDefinitions.Count && Zero(grid.ColumnDefinitions[k].Width));
+				return children.Where(c => !Collapsed(c)).OrderBy(c => Grid.GetRow(c)).ThenBy(c => Grid.GetColumn(c)).ToList();
+			}
 			if (e is AbsoluteLayout)
 			{
 				// A full-size opaque panel hides what lies under it.
@@ -253,7 +260,11 @@ namespace Xamarin.Forms.Headless
 				item.Dimmed = opacity * least < 0.5;
 				return;
 			}
-			foreach (var child in Children(e))
+			var children = Children(e).ToList();
+			// A view of the app's or a library's own with nothing inside is named, e.g. a camera view.
+			if (children.Count == 0 && e is View && e.GetType().Assembly != typeof(View).Assembly)
+				Add(e.GetType().Name, "", depth, e);
+			foreach (var child in children)
 				Walk(child, depth, opacity);
 		}
 
@@ -296,16 +307,18 @@ namespace Xamarin.Forms.Headless
 			if (view != null && !Shown(view))
 				return;
 			lastLabel = null;
-			ScreenItem row = null;
 			if (cell is TextCell textCell)
 				texts.AddRange(new[] { textCell.Text, textCell.Detail }.Where(t => !string.IsNullOrEmpty(t)));
 			else if (view != null)
 				Texts(view, 1, texts, ref least);
-			if (view != null && Interactive(view))
+			bool interactive = view != null && Interactive(view);
+			if (!interactive && texts.Count == 0)
+				return;
+			if (interactive)
 				Walk(view, depth, opacity);
 			else
 			{
-				row = Add("row", string.Join(" | ", texts), depth, cell);
+				var row = Add("row", string.Join(" | ", texts), depth, cell);
 				row.Names.AddRange(texts);
 				row.Names.Add(row.Text);
 				row.Enabled = cell.IsEnabled;

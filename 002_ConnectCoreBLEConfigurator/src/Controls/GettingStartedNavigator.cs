@@ -37,6 +37,7 @@ namespace ConnectCoreBLEConfigurator.Controls
         {
             Content = new StackLayout
             {
+                VerticalOptions = LayoutOptions.Start,
                 BackgroundColor = Color.FromHex("#4B4F53"),
                 Padding = 8,
                 Spacing = 2,

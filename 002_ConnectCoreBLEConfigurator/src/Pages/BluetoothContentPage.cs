@@ -55,7 +55,7 @@ namespace ConnectCoreBLEConfigurator.Pages
         }
 
         /// <summary>
-        /// A rebooted device drops its Bluetooth connection, so the page disconnects and returns
+        /// After a reboot the device's Bluetooth connection is gone: the page closes it and returns
         /// home.
         /// </summary>
         public virtual void RebootDevice()

@@ -1,7 +1,7 @@
 // Stand-in for Rg.Plugins.Popup (not served): the popup stack. A push shows the popup over the page
 // (its parent is the application, it appears); a pop hides it (it disappears). The page under a
 // popup gets no appearing or disappearing, as on a phone. The headless platform listens to the
-// events to enable the popup and reprint the screen.
+// events to enable the popup while it is shown.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -38,11 +38,6 @@ namespace Rg.Plugins.Popup.Services
 		public event EventHandler<PopupNavigationEventArgs> Pushing;
 
 		/// <summary>
-		/// Raised once a popup is shown.
-		/// </summary>
-		public event EventHandler<PopupNavigationEventArgs> Pushed;
-
-		/// <summary>
 		/// Raised once a popup is gone.
 		/// </summary>
 		public event EventHandler<PopupNavigationEventArgs> Popped;
@@ -69,7 +64,6 @@ namespace Rg.Plugins.Popup.Services
 					stack.Add(page);
 				page.Parent = Application.Current;
 				page.SendAppearing();
-				Pushed?.Invoke(this, new PopupNavigationEventArgs(page));
 			});
 		}
 
