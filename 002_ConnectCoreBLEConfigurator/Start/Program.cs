@@ -44,7 +44,11 @@ namespace Start
 			return HeadlessPlatform.Invoke(() =>
 			{
 				var activity = new Activity();
-				return new ConnectCoreBLEConfiguratorApp(new DCVCameraEnhancer(activity), new DCVBarcodeReader());
+				var enhancer = new DCVCameraEnhancer(activity);
+				var app = new ConnectCoreBLEConfiguratorApp(enhancer, new DCVBarcodeReader());
+				// As the phone's renderer does, the camera view a page shows gets the enhancer's camera.
+				app.DescendantAdded += (sender, e) => { if (e.Element is DCVXamarin.DCVCameraView view) enhancer.SetCameraView(view); };
+				return app;
 			});
 		}
 	}

@@ -57,6 +57,19 @@ namespace Pages.Tests
 			return shown;
 		}
 
+		/// <summary>
+		/// Connects to a board picked from the list, as a user does, and gives its device page.
+		/// </summary>
+		protected string Connect(string board, string password)
+		{
+			Do("tap Configure device");
+			Do("tap Discover device");
+			WaitFor(board);
+			Do("tap " + board);
+			Do("type Password " + password);
+			return Do("tap Connect");
+		}
+
 		protected T OnMainThread<T>(Func<T> func) => HeadlessPlatform.Invoke(func);
 
 		/// <summary>
