@@ -75,6 +75,8 @@ namespace Dynamsoft.Dce
 				if (Props.GetValueOrDefault ("CameraStateListener") is object listener)
 					Vm.Call (listener, "stateChangeCallback", State (name));
 			}
+			// What the phone shows of its camera (the preview on or off), as a line of the console screen.
+			System.Console.WriteLine ("[camera] " + states [states.Length - 1].ToLowerInvariant ());
 		}
 
 		public void open ()
