@@ -7,15 +7,7 @@ namespace ConnectCoreBLEConfigurator.Exceptions
 	/// </summary>
 	public class CloudServicesException : Exception
 	{
-		public CloudServicesException() : base()
-		{
-		}
-
 		public CloudServicesException(string message) : base(message)
-		{
-		}
-
-		public CloudServicesException(string message, Exception innerException) : base(message, innerException)
 		{
 		}
 	}

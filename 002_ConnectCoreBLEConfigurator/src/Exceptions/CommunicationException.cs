@@ -7,10 +7,6 @@ namespace ConnectCoreBLEConfigurator.Exceptions
 	/// </summary>
 	public class CommunicationException : Exception
 	{
-		public CommunicationException() : base()
-		{
-		}
-
 		public CommunicationException(string message) : base(message)
 		{
 		}

@@ -7,15 +7,7 @@ namespace ConnectCoreBLEConfigurator.Exceptions
 	/// </summary>
 	public class DRMException : Exception
 	{
-		public DRMException() : base()
-		{
-		}
-
 		public DRMException(string message) : base(message)
-		{
-		}
-
-		public DRMException(string message, Exception innerException) : base(message, innerException)
 		{
 		}
 	}

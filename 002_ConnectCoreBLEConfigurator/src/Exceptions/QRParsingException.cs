@@ -7,15 +7,7 @@ namespace ConnectCoreBLEConfigurator.Exceptions
 	/// </summary>
 	public class QRParsingException : Exception
 	{
-		public QRParsingException() : base()
-		{
-		}
-
 		public QRParsingException(string message) : base(message)
-		{
-		}
-
-		public QRParsingException(string message, Exception innerException) : base(message, innerException)
 		{
 		}
 	}

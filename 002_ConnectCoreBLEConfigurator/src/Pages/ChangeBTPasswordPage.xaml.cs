@@ -116,8 +116,8 @@ namespace ConnectCoreBLEConfigurator.Pages
                 // for it.
                 if (success)
                 {
-                    // Update device configuration with the changed password.
-                    await device.SetStoredPassword(password);
+                    // Update device configuration with the changed password, stored as the connect flow passes it.
+                    await device.SetStoredPassword(Models.Bluetooth.ConnectCoreBLEDevice.HashPassword(password));
 
                     // Restart BT service to apply changes.
                     if (await device.RestartBluetoothService())
