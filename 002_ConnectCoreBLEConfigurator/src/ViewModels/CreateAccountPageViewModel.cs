@@ -28,6 +28,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 				this.RaisePropertyChangedEvent("User");
 				this.RaisePropertyChangedEvent("IsUserValid");
 				this.RaisePropertyChangedEvent("CanProvision");
+				this.RaisePropertyChangedEvent("UserError");
 			}
 		}
 		public bool IsUserValid
@@ -128,6 +129,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 				this.RaisePropertyChangedEvent("Email");
 				this.RaisePropertyChangedEvent("IsEmailValid");
 				this.RaisePropertyChangedEvent("CanProvision");
+				this.RaisePropertyChangedEvent("EmailError");
 			}
 		}
 		public bool IsEmailValid
@@ -231,6 +233,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 				this.RaisePropertyChangedEvent("Phone");
 				this.RaisePropertyChangedEvent("IsPhoneValid");
 				this.RaisePropertyChangedEvent("CanProvision");
+				this.RaisePropertyChangedEvent("PhoneError");
 			}
 		}
 
