@@ -1,5 +1,6 @@
 using System;
 using ConnectCoreBLEConfigurator.Models;
+using ConnectCoreBLEConfigurator.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -16,6 +17,8 @@ namespace ConnectCoreBLEConfigurator.Pages
         public ProvisionSelectPage(ConnectCoreDevice device, bool isGettingStarted) : base(device)
         {
             InitializeComponent();
+            // The toolbar's Disconnect binds to the device view model's command.
+            BindingContext = new DeviceViewModelBase(device);
             this.isGettingStarted = isGettingStarted;
             if (!isGettingStarted)
             {

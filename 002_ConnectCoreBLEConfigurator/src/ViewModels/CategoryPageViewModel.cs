@@ -58,10 +58,11 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 			{
 				this.isBusy = value;
 				this.RaisePropertyChangedEvent("IsBusy");
-				// CanReadSettings and CanSaveSettings depend on isBusy, so bindings are notified
-				// here along with IsBusy.
+				// CanReadSettings, CanSaveSettings and CanContinueGS depend on isBusy, so bindings
+				// are notified here along with IsBusy.
 				this.RaisePropertyChangedEvent("CanReadSettings");
 				this.RaisePropertyChangedEvent("CanSaveSettings");
+				this.RaisePropertyChangedEvent("CanContinueGS");
 			}
 		}
 
