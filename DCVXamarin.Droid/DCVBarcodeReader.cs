@@ -88,7 +88,7 @@ namespace DCVXamarin.Droid
 			public void TextResultCallback(int frameId, ImageData imageData, TextResult[] results)
 			{
 				var barcodeResults = results?.Where(result => result != null)
-					.Select(result => new BarcodeResult { BarcodeText = result.BarcodeText, BarcodeFormatString = result.BarcodeFormatString })
+					.Select(result => new BarcodeResult { BarcodeText = result.BarcodeText })
 					.ToArray();
 				listener.BarcodeResultCallback(frameId, barcodeResults);
 			}

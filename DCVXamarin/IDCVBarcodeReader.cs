@@ -52,8 +52,6 @@ namespace DCVXamarin
 	public class BarcodeResult
 	{
 		public string BarcodeText { get; set; }
-
-		public string BarcodeFormatString { get; set; }
 	}
 
 	/// <summary>

@@ -8,8 +8,6 @@ namespace Acr.UserDialogs
 	/// </summary>
 	public class ToastConfig
 	{
-		public static TimeSpan DefaultDuration { get; set; } = TimeSpan.FromSeconds(3);
-
 		public ToastConfig(string message)
 		{
 			Message = message;
@@ -17,6 +15,6 @@ namespace Acr.UserDialogs
 
 		public string Message { get; set; }
 
-		public TimeSpan Duration { get; set; } = DefaultDuration;
+		public TimeSpan Duration { get; } = TimeSpan.FromSeconds(3);
 	}
 }

@@ -97,10 +97,6 @@ namespace CloudServices
 					PendingMac = Text(body, "mac"),
 					User = Text(body, "username"),
 					Password = Text(body, "password"),
-					Email = Text(body, "email"),
-					FirstName = Text(body, "first_name"),
-					LastName = Text(body, "last_name"),
-					Company = Text(body, "company"),
 					Phone = Text(body, "phone")
 				}));
 			});

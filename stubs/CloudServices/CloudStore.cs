@@ -34,10 +34,6 @@ namespace CloudServices
 	{
 		public string User;
 		public string Password;
-		public string Email;
-		public string FirstName;
-		public string LastName;
-		public string Company;
 		public string Phone;
 		public bool Active;
 		/// <summary>
@@ -64,12 +60,11 @@ namespace CloudServices
 		/// Device ID of the remote manager: 00000000-00000000-AABBCCFF-FFDDEEFF for the MAC AABBCCDDEEFF.
 		/// </summary>
 		private static readonly Regex DEVICE_ID = new Regex("^00000000-00000000-([0-9A-F]{6})FF-FF([0-9A-F]{6})$");
-		private static readonly Regex ANY_DEVICE_ID = new Regex("^[0-9A-F]{8}(-[0-9A-F]{8}){3}$");
 		private static readonly Regex MAC = new Regex("^[0-9A-F]{12}$");
 
 		private readonly object sync = new object();
 		private readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
-		// Device key (MAC without separators, or the device ID when it holds no MAC) -> owner's user.
+		// Device key (MAC without separators) -> owner's user.
 		private readonly Dictionary<string, string> owners = new Dictionary<string, string>();
 		private readonly string smsFolder;
 		private int messageCount;
@@ -266,16 +261,13 @@ namespace CloudServices
 		}
 
 		/// <summary>
-		/// Returns the key of a remote manager device ID: its MAC when the ID holds one, so the
-		/// same board is one device for both servers, else the ID itself (<c>null</c> if it is no ID).
+		/// Returns the key of a remote manager device ID: the MAC it holds, so the same board is one
+		/// device for both servers (<c>null</c> if it holds none).
 		/// </summary>
 		private static string DeviceKey(string deviceID)
 		{
-			deviceID = deviceID?.Trim().ToUpperInvariant();
-			if (deviceID == null || !ANY_DEVICE_ID.IsMatch(deviceID))
-				return null;
-			Match match = DEVICE_ID.Match(deviceID);
-			return match.Success ? match.Groups[1].Value + match.Groups[2].Value : deviceID;
+			Match match = DEVICE_ID.Match(deviceID?.Trim().ToUpperInvariant() ?? "");
+			return match.Success ? match.Groups[1].Value + match.Groups[2].Value : null;
 		}
 	}
 }

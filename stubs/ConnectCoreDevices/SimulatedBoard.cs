@@ -137,16 +137,7 @@ namespace ConnectCoreDevices
 		internal string Handle(string request, out bool restart)
 		{
 			restart = false;
-			JObject message;
-			try
-			{
-				message = JObject.Parse(request);
-			}
-			catch (Exception e)
-			{
-				return Error("Malformed request: " + e.Message);
-			}
-
+			JObject message = JObject.Parse(request);
 			string op = (string)message["op"];
 			string iface = (string)message["interface"];
 			lock (sync)
@@ -167,10 +158,7 @@ namespace ConnectCoreDevices
 						bool connected = interfaces[iface][SETTING_ENABLE] == "true" && internet[iface];
 						return Ok(new Dictionary<string, string> { { "connected", connected ? "true" : "false" } });
 					case "set_password":
-						string password = (string)message["values"]?["password"];
-						if (string.IsNullOrEmpty(password))
-							return Error("Empty password");
-						newPasswordHash = password;
+						newPasswordHash = (string)message["values"]["password"];
 						return Ok(null);
 					case "restart_bluetooth":
 						restart = true;
@@ -200,8 +188,6 @@ namespace ConnectCoreDevices
 		{
 			if (iface == null || !interfaces.TryGetValue(iface, out Dictionary<string, string> settings))
 				return Error("Unknown interface '" + iface + "'");
-			if (values == null)
-				return Error("No values to write");
 
 			// All or nothing: every value is checked before any is kept.
 			foreach (string name in values.Keys)

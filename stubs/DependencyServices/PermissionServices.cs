@@ -3,9 +3,9 @@
 // unless the setting LOCATION_SERVICES is "off"; a permission is granted unless the setting
 // PERMISSIONS_DENIED (comma separated names) lists "location" or "bluetooth".
 using System;
-using System.Linq;
 using System.Threading.Tasks;
 using ConnectCoreBLEConfigurator.Services;
+using Xamarin.Essentials;
 
 namespace DependencyServices
 {
@@ -29,7 +29,7 @@ namespace DependencyServices
 	{
 		public Task<bool> RequestLocationPermissionsAsync()
 		{
-			return Task.FromResult(!PermissionSettings.IsDenied("location"));
+			return Task.FromResult(!Permissions.IsDenied("location"));
 		}
 	}
 
@@ -40,19 +40,7 @@ namespace DependencyServices
 	{
 		public Task<bool> RequestBluetoothPermissionsAsync()
 		{
-			return Task.FromResult(!PermissionSettings.IsDenied("bluetooth"));
-		}
-	}
-
-	internal static class PermissionSettings
-	{
-		public const string DENIED_SETTING = "PERMISSIONS_DENIED";
-
-		public static bool IsDenied(string name)
-		{
-			string denied = Environment.GetEnvironmentVariable(DENIED_SETTING);
-			return !string.IsNullOrEmpty(denied) &&
-				denied.Split(',').Any(p => p.Trim().Equals(name, StringComparison.OrdinalIgnoreCase));
+			return Task.FromResult(!Permissions.IsDenied("bluetooth"));
 		}
 	}
 }

@@ -6,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ConnectCoreBLEConfigurator.Pages;
@@ -22,7 +20,6 @@ namespace DependencyServices
 	public class SMSDependencyService : ISMSDependencyService
 	{
 		private const string SETTING_SMS_FOLDER = "CLOUD_SMS_FOLDER";
-		private const string APP_ID = "ConnectCoreBLEConfigurator";
 
 		/// <summary>
 		/// How long a retriever listens, as on the phone.
@@ -41,15 +38,9 @@ namespace DependencyServices
 		private readonly HashSet<string> retrieved = new HashSet<string>();
 
 		/// <summary>
-		/// Returns the 11-character hash that identifies the app in the messages meant for it.
+		/// Not part of the stand-in: the app never asks for the app's hash.
 		/// </summary>
-		public string GenerateHashKey()
-		{
-			using (SHA256 sha = SHA256.Create())
-			{
-				return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(APP_ID))).Substring(0, 11);
-			}
-		}
+		public string GenerateHashKey() => throw new NotSupportedException();
 
 		/// <summary>
 		/// Starts listening for a message with a code; the code goes to the token popup.

@@ -17,8 +17,6 @@ namespace Dynamsoft.Dce
 	[JavaClass ("com/dynamsoft/dce/CameraEnhancer")]
 	public class CameraEnhancer : JObject
 	{
-		const int AllFeatures = 63;
-
 		/// <summary>
 		/// The phone's cameras: "0" faces back, "1" faces front.
 		/// </summary>
@@ -49,11 +47,6 @@ namespace Dynamsoft.Dce
 		public int Features { get; private set; }
 		public string AdvancedSettings { get; private set; }
 		public List<object> FrameListeners { get; } = new List<object> ();
-
-		/// <summary>
-		/// Photo listeners waiting for a frame; frames flow only under a verified licence.
-		/// </summary>
-		public List<object> PendingPhotos { get; } = new List<object> ();
 
 		public JEnum CameraState => (JEnum) Props ["CameraState"];
 
@@ -135,21 +128,7 @@ namespace Dynamsoft.Dce
 
 		public float getMaxZoomFactor () => Selected == Cameras [0] ? 8f : 4f;
 
-		public void setZoom (float factor)
-		{
-			if (factor < 1 || factor > getMaxZoomFactor ())
-				throw CameraEnhancerException.Invalid ("The zoom factor must be within 1 and " + getMaxZoomFactor () + ".");
-			Zoom = factor;
-		}
-
-		public void setAutoZoomRange (Range range)
-		{
-			var lower = (range?.Lower as Java.Lang.Float)?.FloatValue () ?? 0;
-			var upper = (range?.Upper as Java.Lang.Float)?.FloatValue () ?? 0;
-			if (lower < 1 || upper < lower || upper > getMaxZoomFactor ())
-				throw CameraEnhancerException.Invalid ("The auto zoom range must lie within 1 and " + getMaxZoomFactor () + ".");
-			Props ["AutoZoomRange"] = range;
-		}
+		public void setZoom (float factor) => Zoom = factor;
 
 		/// <summary>
 		/// Focuses at a point of the frame (0..1 each way), then keeps focusing there.
@@ -158,18 +137,11 @@ namespace Dynamsoft.Dce
 
 		public void setFocus (PointF point, JEnum focusMode)
 		{
-			if (point == null || point.X < 0 || point.X > 1 || point.Y < 0 || point.Y > 1)
-				throw CameraEnhancerException.Invalid ("The focus point must lie within the frame (0..1).");
 			FocusPoint = point;
 			FocusMode = focusMode;
 		}
 
-		public void turnOnTorch ()
-		{
-			if (!IsOpened)
-				throw new JavaException (new CameraEnhancerException (CameraEnhancerException.Unknown, "The torch needs an open camera."));
-			Torch = true;
-		}
+		public void turnOnTorch () => Torch = true;
 
 		public void turnOffTorch () => Torch = false;
 
@@ -187,14 +159,11 @@ namespace Dynamsoft.Dce
 			Props ["ScanRegion"] = region;
 		}
 
-		public void enableFeatures (int features) => Features |= CheckedFeatures (features);
+		public void enableFeatures (int features) => Features |= features;
 
-		public void disableFeatures (int features) => Features &= ~CheckedFeatures (features);
+		public void disableFeatures (int features) => Features &= ~features;
 
-		public bool isFeatureEnabled (int features) => (Features & CheckedFeatures (features)) == features;
-
-		static int CheckedFeatures (int features)
-			=> (features & ~AllFeatures) == 0 ? features : throw CameraEnhancerException.Invalid ("Unknown features " + features + ".");
+		public bool isFeatureEnabled (int features) => (Features & features) == features;
 
 		public int addListener (object listener)
 		{
@@ -205,7 +174,10 @@ namespace Dynamsoft.Dce
 
 		public void removeListener (object listener) => FrameListeners.Remove (listener);
 
-		public void takePhoto (object listener) => PendingPhotos.Add (listener);
+		/// <summary>
+		/// No photo is delivered: photos come only under a verified licence.
+		/// </summary>
+		public void takePhoto (object listener) { }
 
 		/// <summary>
 		/// The latest frame: none, as frames come only under a verified licence.
@@ -262,8 +234,6 @@ namespace Dynamsoft.Dce
 
 		public void setTorchButton (Point position, int width, int height, object openImage, object closeImage)
 		{
-			if (width <= 0 || height <= 0)
-				throw CameraEnhancerException.Invalid ("The torch button needs a size.");
 			Props ["TorchButtonPosition"] = position;
 			Props ["TorchButtonSize"] = new Size (width, height);
 			Props ["TorchButtonImages"] = new [] { openImage, closeImage };
@@ -272,12 +242,7 @@ namespace Dynamsoft.Dce
 		/// <summary>
 		/// The viewfinder's edges, as parts (0..1) of the view.
 		/// </summary>
-		public void setViewfinder (float left, float top, float right, float bottom)
-		{
-			if (left < 0 || top < 0 || right > 1 || bottom > 1 || left >= right || top >= bottom)
-				throw CameraEnhancerException.Invalid ("The viewfinder must lie within the view (0..1).");
-			Props ["Viewfinder"] = new [] { left, top, right, bottom };
-		}
+		public void setViewfinder (float left, float top, float right, float bottom) => Props ["Viewfinder"] = new [] { left, top, right, bottom };
 
 		/// <summary>
 		/// The part of the video the view shows: all of it (in percent) while its camera is open, else none.

@@ -12,11 +12,10 @@ namespace Dynamsoft
 		internal const string Dce = "com/dynamsoft/dce/";
 
 		/// <summary>
-		/// Registers the SDK classes and enums with the JVM stand-in; calling it again does nothing more.
+		/// Registers the SDK enums with the JVM stand-in (it finds the classes itself); calling it again does nothing more.
 		/// </summary>
 		public static void Register ()
 		{
-			Vm.Register (typeof (JavaSide).Assembly);
 			Vm.RegisterEnum (Dce + "EnumCameraState", "DEFAULT", "OPENING", "OPENED", "CLOSING", "CLOSED");
 			Vm.RegisterEnum (Dce + "EnumCameraPosition", "CP_BACK", "CP_FRONT");
 			Vm.RegisterEnum (Dce + "EnumFocusMode", "DEFALUT", "FM_CONTINUOUS_AUTO", "FM_LOCKED");
@@ -34,20 +33,18 @@ namespace Dynamsoft
 		public const int NoLicense = -20000;
 		public const int Refused = -20003;
 
-		public static bool Verified => false;
-
 		/// <summary>
 		/// Sends the key to the server, which refuses it; the listener hears the failure and its error.
 		/// </summary>
 		internal static void Verify (object listener, string callback, Func<int, string, JThrowable> error)
 		{
-			var refusal = error (Refused, "The license server refused the license key (error " + Refused + ").");
+			var refusal = error (Refused, "The license server refused the license key.");
 			if (listener != null)
 				Vm.Call (listener, callback, false, refusal);
 		}
 
 		internal static JavaException NotLicensed (string what)
-			=> new JavaException (new Dbr.BarcodeReaderException (NoLicense, "No license is verified: " + what + " needs a valid license (error " + NoLicense + ")."));
+			=> new JavaException (new Dbr.BarcodeReaderException (NoLicense, "No license is verified: " + what + " needs a valid license."));
 	}
 }
 
@@ -56,11 +53,7 @@ namespace Dynamsoft.Dbr
 	[JavaClass ("com/dynamsoft/dbr/BarcodeReaderException")]
 	public class BarcodeReaderException : JException
 	{
-		public BarcodeReaderException (int errorCode, string message) : base (message) { ErrorCode = errorCode; }
-
-		public int ErrorCode { get; }
-
-		public int getErrorCode () => ErrorCode;
+		public BarcodeReaderException (int errorCode, string message) : base (message.TrimEnd ('.') + " (error " + errorCode + ").") { }
 	}
 }
 
@@ -69,17 +62,12 @@ namespace Dynamsoft.Dce
 	[JavaClass ("com/dynamsoft/dce/CameraEnhancerException")]
 	public class CameraEnhancerException : JException
 	{
-		public const int Unknown = -10000;
 		public const int FileNotFound = -10004;
 		public const int JsonParseFailed = -10005;
 		public const int CameraIdNotExist = -10006;
 		public const int ParameterValueInvalid = -10038;
 
-		public CameraEnhancerException (int errorCode, string message) : base (message + " (error " + errorCode + ")") { ErrorCode = errorCode; }
-
-		public int ErrorCode { get; }
-
-		public int getErrorCode () => ErrorCode;
+		public CameraEnhancerException (int errorCode, string message) : base (message + " (error " + errorCode + ")") { }
 
 		internal static JavaException Invalid (string message) => new JavaException (new CameraEnhancerException (ParameterValueInvalid, message));
 	}

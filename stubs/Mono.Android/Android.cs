@@ -78,8 +78,6 @@ namespace Android.Graphics
 	[Register ("android/graphics/Point", DoNotGenerateAcw = true)]
 	public class Point : Java.Lang.Object
 	{
-		public Point () { }
-
 		public Point (int x, int y)
 		{
 			X = x;
@@ -106,18 +104,6 @@ namespace Android.Graphics
 	[Register ("android/graphics/Rect", DoNotGenerateAcw = true)]
 	public sealed class Rect : Java.Lang.Object
 	{
-		public Rect (int left, int top, int right, int bottom)
-		{
-			Left = left;
-			Top = top;
-			Right = right;
-			Bottom = bottom;
-		}
-
-		public int Left { get; set; }
-		public int Top { get; set; }
-		public int Right { get; set; }
-		public int Bottom { get; set; }
 	}
 
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]

@@ -31,14 +31,12 @@ namespace Android.Runtime
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
 	}
 
 	public enum JniHandleOwnership
 	{
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	public interface IJavaObject : IDisposable
@@ -52,27 +50,16 @@ namespace Android.Runtime
 	[StructLayout (LayoutKind.Explicit)]
 	public struct JValue
 	{
-		[FieldOffset (0)] bool z;
-		[FieldOffset (0)] int i;
 		[FieldOffset (0)] long j;
-		[FieldOffset (0)] float f;
-		[FieldOffset (0)] double d;
 		[FieldOffset (0)] IntPtr l;
 
-		public JValue (bool value) { this = default; z = value; }
-		public JValue (int value) { this = default; i = value; }
 		public JValue (long value) { this = default; j = value; }
-		public JValue (float value) { this = default; f = value; }
-		public JValue (double value) { this = default; d = value; }
 		public JValue (IntPtr value) { this = default; l = value; }
-		public JValue (IJavaObject value) { this = default; l = value == null ? IntPtr.Zero : value.Handle; }
 	}
 
 	public class XAPeerMembers : JniPeerMembers
 	{
 		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType) : base (jniPeerTypeName, managedPeerType) { }
-
-		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface) : base (jniPeerTypeName, managedPeerType) { }
 	}
 
 	public static class JNINativeWrapper

@@ -12,25 +12,14 @@ namespace Java.Interop
 	public struct JniArgumentValue
 	{
 		[FieldOffset (0)] bool z;
-		[FieldOffset (0)] sbyte b;
-		[FieldOffset (0)] char c;
-		[FieldOffset (0)] short s;
 		[FieldOffset (0)] int i;
-		[FieldOffset (0)] long j;
 		[FieldOffset (0)] float f;
-		[FieldOffset (0)] double d;
 		[FieldOffset (0)] IntPtr l;
 
 		public JniArgumentValue (bool value) { this = default; z = value; }
-		public JniArgumentValue (sbyte value) { this = default; b = value; }
-		public JniArgumentValue (char value) { this = default; c = value; }
-		public JniArgumentValue (short value) { this = default; s = value; }
 		public JniArgumentValue (int value) { this = default; i = value; }
-		public JniArgumentValue (long value) { this = default; j = value; }
 		public JniArgumentValue (float value) { this = default; f = value; }
-		public JniArgumentValue (double value) { this = default; d = value; }
 		public JniArgumentValue (IntPtr value) { this = default; l = value; }
-		public JniArgumentValue (JniObjectReference value) { this = default; l = value.Handle; }
 	}
 
 	/// <summary>
@@ -41,8 +30,6 @@ namespace Java.Interop
 		public JniObjectReference (IntPtr handle) { Handle = handle; }
 
 		public IntPtr Handle { get; }
-
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 
 	/// <summary>
@@ -53,8 +40,6 @@ namespace Java.Interop
 		readonly string name;
 
 		public JniType (string name) { this.name = name; }
-
-		public string Name => name;
 
 		public JniObjectReference PeerReference => new JniObjectReference (Jvm.Vm.ClassHandle (name));
 	}
@@ -122,9 +107,6 @@ namespace Java.Interop
 			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> Convert.ToInt32 (Jvm.Vm.Invoke (Self (self), encodedMember, parameters) ?? 0);
 
-			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-				=> Convert.ToInt64 (Jvm.Vm.Invoke (Self (self), encodedMember, parameters) ?? 0);
-
 			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> Convert.ToSingle (Jvm.Vm.Invoke (Self (self), encodedMember, parameters) ?? 0f);
 		}
@@ -140,12 +122,6 @@ namespace Java.Interop
 
 			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters)
 				=> new JniObjectReference (Jvm.Vm.ToLocal (Jvm.Vm.InvokeStatic (members.JniPeerTypeName, encodedMember, parameters)));
-
-			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters)
-				=> Convert.ToInt32 (Jvm.Vm.InvokeStatic (members.JniPeerTypeName, encodedMember, parameters) ?? 0);
-
-			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters)
-				=> Jvm.Vm.InvokeStatic (members.JniPeerTypeName, encodedMember, parameters) is bool b && b;
 		}
 
 		/// <summary>
@@ -156,13 +132,9 @@ namespace Java.Interop
 			internal JniInstanceFields (JniPeerMembers members) { }
 
 			public int GetInt32Value (string encodedMember, IJavaPeerable self) => Convert.ToInt32 (Jvm.Vm.GetField (Self (self), encodedMember) ?? 0);
-			public bool GetBooleanValue (string encodedMember, IJavaPeerable self) => Jvm.Vm.GetField (Self (self), encodedMember) is bool b && b;
-			public float GetSingleValue (string encodedMember, IJavaPeerable self) => Convert.ToSingle (Jvm.Vm.GetField (Self (self), encodedMember) ?? 0f);
 			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => new JniObjectReference (Jvm.Vm.ToLocal (Jvm.Vm.GetField (Self (self), encodedMember)));
 
 			public void SetValue (string encodedMember, IJavaPeerable self, int value) => Jvm.Vm.SetField (Self (self), encodedMember, value);
-			public void SetValue (string encodedMember, IJavaPeerable self, bool value) => Jvm.Vm.SetField (Self (self), encodedMember, value);
-			public void SetValue (string encodedMember, IJavaPeerable self, float value) => Jvm.Vm.SetField (Self (self), encodedMember, value);
 			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Jvm.Vm.SetField (Self (self), encodedMember, Jvm.Vm.Deref (value.Handle));
 		}
 

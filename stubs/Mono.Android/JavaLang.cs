@@ -78,8 +78,6 @@ namespace Java.Lang
 		protected Enum (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string Name () => (Vm.Deref (Handle) as JEnum)?.Name;
-
-		public int Ordinal () => (Vm.Deref (Handle) as JEnum)?.Ordinal ?? -1;
 	}
 
 	[Register ("java/lang/Float", DoNotGenerateAcw = true)]

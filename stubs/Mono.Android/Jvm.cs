@@ -124,15 +124,6 @@ namespace Java.Interop.Jvm
 		static long lastHandle = 0x10000;
 		static int assemblyCount;
 
-		/// <summary>
-		/// Registers the [JavaClass] classes of an assembly (loaded assemblies are also found by themselves).
-		/// </summary>
-		public static void Register (Assembly assembly)
-		{
-			lock (sync)
-				ScanAssembly (assembly);
-		}
-
 		public static JEnum[] RegisterEnum (string className, params string[] names)
 		{
 			lock (sync) {
@@ -154,17 +145,14 @@ namespace Java.Interop.Jvm
 		public static T Of<T> (IJavaObject peer) where T : JObject => (T) Deref (peer.Handle);
 
 		/// <summary>
-		/// Java calling a method of an object it holds: a Java-side method, or, for a managed peer (a
-		/// listener), the managed method registered with that Java name.
+		/// Java calling a method of an object it holds: for a managed peer (a listener), the managed method
+		/// registered with that Java name.
 		/// </summary>
 		public static object Call (object target, string method, params object[] args)
 		{
 			var o = target as JObject ?? (target is IJavaObject p ? Deref (p.Handle) as JObject : null);
 			if (o == null)
 				throw new JavaException (new JException ("java/lang/NullPointerException", "call of " + method + " on null"));
-			var own = o.GetType ().GetMethods ().FirstOrDefault (m => m.Name == method && m.GetParameters ().Length == args.Length);
-			if (own != null)
-				return Run (own, o, Params (own, args, ToParam));
 			var peer = o.Peer ?? throw new JavaException (new JException ("java/lang/AbstractMethodError", o.ClassName + "." + method));
 			var target_method = RegisteredMethod (peer.GetType (), method, args.Length)
 				?? throw new JavaException (new JException ("java/lang/AbstractMethodError", o.ClassName + "." + method));
@@ -412,13 +400,9 @@ namespace Java.Interop.Jvm
 				var slot = (byte*) args + 8 * i;
 				switch (kinds [i]) {
 				case "Z": values [i] = *slot != 0; break;
-				case "B": values [i] = (sbyte) *slot; break;
-				case "C": values [i] = *(char*) slot; break;
-				case "S": values [i] = *(short*) slot; break;
 				case "I": values [i] = *(int*) slot; break;
 				case "J": values [i] = *(long*) slot; break;
 				case "F": values [i] = *(float*) slot; break;
-				case "D": values [i] = *(double*) slot; break;
 				default: values [i] = Deref (*(IntPtr*) slot); break;
 				}
 			}
@@ -430,12 +414,9 @@ namespace Java.Interop.Jvm
 			switch (kind) {
 			case "Z": return t == typeof (bool);
 			case "B": return t == typeof (sbyte) || t == typeof (byte);
-			case "C": return t == typeof (char);
-			case "S": return t == typeof (short);
 			case "I": return t == typeof (int);
 			case "J": return t == typeof (long);
 			case "F": return t == typeof (float);
-			case "D": return t == typeof (double);
 			case "Ljava/lang/String;": return t == typeof (string);
 			case "[Ljava/lang/String;": return t == typeof (string[]);
 			default:
@@ -582,11 +563,6 @@ namespace Java.Interop.Jvm
 			var constant = Enum (className, name);
 			if (constant != null)
 				return constant;
-			Type type;
-			lock (sync)
-				javaClasses.TryGetValue (className, out type);
-			if (type?.GetField (name, BindingFlags.Public | BindingFlags.Static) is FieldInfo f)
-				return f.GetValue (null);
 			throw Surface (Error ("java/lang/NoSuchFieldError", className + "." + name + " (is the Java side registered? Dynamsoft.JavaSide.Register ())"));
 		}
 

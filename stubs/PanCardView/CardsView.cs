@@ -3,7 +3,6 @@
 // app; there is no finger here to pan.
 using System.Collections;
 using PanCardView.EventArgs;
-using PanCardView.Processors;
 using Xamarin.Forms;
 
 namespace PanCardView
@@ -31,8 +30,6 @@ namespace PanCardView
 
 		public static readonly BindableProperty IsNextItemPanInteractionEnabledProperty = BindableProperty.Create(
 			nameof(IsNextItemPanInteractionEnabled), typeof(bool), typeof(CardsView), true);
-
-		readonly FrontViewProcessor frontViewProcessor = new FrontViewProcessor();
 
 		/// <summary>
 		/// Raised when an item comes to the front.
@@ -73,11 +70,12 @@ namespace PanCardView
 		{
 			var items = ItemsSource;
 			int index = SelectedIndex;
-			object item = items != null && index >= 0 && index < items.Count ? items[index] : null;
-			if (!frontViewProcessor.Show(this, item))
+			var view = items != null && index >= 0 && index < items.Count ? items[index] as View : null;
+			if (Content == view)
 				return;
-			if (item != null)
-				ItemAppeared?.Invoke(this, new ItemAppearedEventArgs(index, item));
+			Content = view;
+			if (view != null)
+				ItemAppeared?.Invoke(this, new ItemAppearedEventArgs(index));
 		}
 	}
 

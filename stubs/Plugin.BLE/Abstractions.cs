@@ -1,17 +1,6 @@
-// Stand-in for Plugin.BLE (not served): connection state of a device, the event arguments and the
-// exceptions.
+// Stand-in for Plugin.BLE (not served): the event arguments and the exceptions.
 using System;
 using Plugin.BLE.Abstractions.Contracts;
-
-namespace Plugin.BLE.Abstractions
-{
-	public enum DeviceState
-	{
-		Disconnected,
-		Connecting,
-		Connected
-	}
-}
 
 namespace Plugin.BLE.Abstractions.EventArgs
 {
@@ -22,13 +11,10 @@ namespace Plugin.BLE.Abstractions.EventArgs
 
 	public class BluetoothStateChangedArgs : System.EventArgs
 	{
-		public BluetoothStateChangedArgs(BluetoothState oldState, BluetoothState newState)
+		public BluetoothStateChangedArgs(BluetoothState newState)
 		{
-			OldState = oldState;
 			NewState = newState;
 		}
-
-		public BluetoothState OldState { get; }
 
 		public BluetoothState NewState { get; }
 	}
@@ -41,14 +27,8 @@ namespace Plugin.BLE.Abstractions.Exceptions
 	/// </summary>
 	public class DeviceConnectionException : Exception
 	{
-		public DeviceConnectionException(Guid deviceId, string deviceName, string message) : base(message)
+		public DeviceConnectionException(string message) : base(message)
 		{
-			DeviceId = deviceId;
-			DeviceName = deviceName;
 		}
-
-		public Guid DeviceId { get; }
-
-		public string DeviceName { get; }
 	}
 }

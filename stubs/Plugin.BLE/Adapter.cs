@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using ConnectCoreDevices;
-using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
 using Plugin.BLE.Abstractions.EventArgs;
 using Plugin.BLE.Abstractions.Exceptions;
@@ -33,7 +32,6 @@ namespace Plugin.BLE
 		private CancellationTokenSource scan;
 
 		public event EventHandler<DeviceEventArgs> DeviceAdvertised;
-		public event EventHandler<DeviceEventArgs> DeviceDiscovered;
 		public event EventHandler ScanTimeoutElapsed;
 
 		public bool IsScanning
@@ -65,7 +63,6 @@ namespace Plugin.BLE
 
 			int interval = ReadInterval();
 			Stopwatch elapsed = Stopwatch.StartNew();
-			HashSet<string> discovered = new HashSet<string>();
 			bool timedOut = false;
 			try
 			{
@@ -82,11 +79,7 @@ namespace Plugin.BLE
 						if (!board.IsInRange)
 							continue;
 
-						Device device = Advertised(board);
-						DeviceEventArgs args = new DeviceEventArgs { Device = device };
-						DeviceAdvertised?.Invoke(this, args);
-						if (discovered.Add(board.BleMac))
-							DeviceDiscovered?.Invoke(this, args);
+						DeviceAdvertised?.Invoke(this, new DeviceEventArgs { Device = Advertised(board) });
 					}
 
 					if (elapsed.ElapsedMilliseconds >= ScanTimeout)
@@ -126,19 +119,13 @@ namespace Plugin.BLE
 		{
 			SimulatedBoard board = device.NativeDevice as SimulatedBoard;
 			if (!bluetooth.IsOn)
-				throw new DeviceConnectionException(device.Id, device.Name, "Bluetooth is off");
+				throw new DeviceConnectionException("Bluetooth is off");
 			if (board == null || !board.IsInRange)
-				throw new DeviceConnectionException(device.Id, device.Name, "Device " + device.Name + " is not reachable");
-
-			((Device)device).State = DeviceState.Connected;
+				throw new DeviceConnectionException("Device " + device.Name + " is not reachable");
 			return Task.CompletedTask;
 		}
 
-		public Task DisconnectDeviceAsync(IDevice device)
-		{
-			((Device)device).State = DeviceState.Disconnected;
-			return Task.CompletedTask;
-		}
+		public Task DisconnectDeviceAsync(IDevice device) => Task.CompletedTask;
 
 		/// <summary>
 		/// The device object of the board (one per board), with the signal of this advertisement.
@@ -186,7 +173,5 @@ namespace Plugin.BLE
 		public int Rssi { get; set; }
 
 		public object NativeDevice { get; set; }
-
-		public DeviceState State { get; set; }
 	}
 }

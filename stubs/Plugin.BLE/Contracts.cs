@@ -46,11 +46,6 @@ namespace Plugin.BLE.Abstractions.Contracts
 		event EventHandler<DeviceEventArgs> DeviceAdvertised;
 
 		/// <summary>
-		/// Raised the first time a device is heard in a scan.
-		/// </summary>
-		event EventHandler<DeviceEventArgs> DeviceDiscovered;
-
-		/// <summary>
 		/// Raised when a scan ends because its time (<see cref="ScanTimeout"/>) ran out.
 		/// </summary>
 		event EventHandler ScanTimeoutElapsed;
@@ -96,7 +91,5 @@ namespace Plugin.BLE.Abstractions.Contracts
 		/// The platform's own device object (here, the simulated board).
 		/// </summary>
 		object NativeDevice { get; }
-
-		DeviceState State { get; }
 	}
 }

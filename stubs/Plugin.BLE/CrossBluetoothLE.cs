@@ -68,15 +68,13 @@ namespace Plugin.BLE
 		private void Refresh()
 		{
 			BluetoothState newState = ReadSetting();
-			BluetoothState oldState;
 			lock (sync)
 			{
 				if (newState == state)
 					return;
-				oldState = state;
 				state = newState;
 			}
-			StateChanged?.Invoke(this, new BluetoothStateChangedArgs(oldState, newState));
+			StateChanged?.Invoke(this, new BluetoothStateChangedArgs(newState));
 		}
 	}
 }

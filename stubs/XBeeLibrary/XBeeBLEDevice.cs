@@ -50,7 +50,7 @@ namespace XBeeBLEDevice.Xamarin
 			catch (LinkLostException e)
 			{
 				adapter.DisconnectDeviceAsync(device);
-				throw new XBeeException(e.Message, e);
+				throw new XBeeException(e.Message);
 			}
 		}
 
@@ -68,7 +68,7 @@ namespace XBeeBLEDevice.Xamarin
 			}
 			catch (LinkLostException e)
 			{
-				throw new XBeeException(e.Message, e);
+				throw new XBeeException(e.Message);
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace XBeeBLEDevice.Xamarin
 			}
 			catch (LinkLostException e)
 			{
-				throw new XBeeException(e.Message, e);
+				throw new XBeeException(e.Message);
 			}
 		}
 	}

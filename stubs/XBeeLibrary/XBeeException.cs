@@ -12,10 +12,6 @@ namespace XBeeLibrary.Core.Exceptions
 		public XBeeException(string message) : base(message)
 		{
 		}
-
-		public XBeeException(string message, Exception innerException) : base(message, innerException)
-		{
-		}
 	}
 
 	/// <summary>

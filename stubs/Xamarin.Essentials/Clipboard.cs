@@ -9,8 +9,6 @@ namespace Xamarin.Essentials
 	{
 		private static volatile string text;
 
-		public static bool HasText => !string.IsNullOrEmpty(text);
-
 		public static Task SetTextAsync(string text)
 		{
 			Clipboard.text = text;

@@ -35,9 +35,10 @@ namespace Xamarin.Essentials
 		}
 
 		/// <summary>
-		/// Whether the user denies the named permission, as the setting says.
+		/// Whether the user denies the named permission, as the setting says (the dependency services
+		/// stand-in asks it too).
 		/// </summary>
-		internal static bool IsDenied(string name)
+		public static bool IsDenied(string name)
 		{
 			string denied = Environment.GetEnvironmentVariable(DENIED_SETTING);
 			return !string.IsNullOrEmpty(denied) &&

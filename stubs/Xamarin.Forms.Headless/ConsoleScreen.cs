@@ -81,17 +81,12 @@ namespace Xamarin.Forms.Headless
 		/// <summary>
 		/// Timers due within this time after a command are waited for.
 		/// </summary>
-		public TimeSpan TimerHorizon { get; set; } = TimeSpan.FromSeconds(1);
+		static readonly TimeSpan TimerHorizon = TimeSpan.FromSeconds(1);
 
 		/// <summary>
 		/// The longest wait for a loading dialog to go away (HEADLESS_BUSY_SECONDS, default 30).
 		/// </summary>
 		public TimeSpan BusyTimeout { get; set; } = TimeSpan.FromSeconds(Setting("HEADLESS_BUSY_SECONDS", 30));
-
-		/// <summary>
-		/// Whether <see cref="Run"/> repeats each command before the screen it leads to.
-		/// </summary>
-		public bool Echo { get; set; } = true;
 
 		/// <summary>
 		/// The page on top (under any popups).
@@ -191,8 +186,7 @@ namespace Xamarin.Forms.Headless
 				line = line.Trim();
 				if (line.Length == 0 || line.StartsWith("#"))
 					continue;
-				if (Echo)
-					output.WriteLine("> " + line);
+				output.WriteLine("> " + line);
 				try
 				{
 					output.Write(Execute(line));
@@ -360,11 +354,8 @@ namespace Xamarin.Forms.Headless
 					picker.SelectedIndex = index;
 					break;
 				case "toggle":
-					var target = Find(items.Where(i => i.Target is Switch || i.Target is CheckBox), arg, "switch").Target;
-					if (target is Switch toggle)
-						toggle.IsToggled = !toggle.IsToggled;
-					else
-						((CheckBox)target).IsChecked = !((CheckBox)target).IsChecked;
+					var toggle = (Switch)Find(items.Where(i => i.Target is Switch), arg, "switch").Target;
+					toggle.IsToggled = !toggle.IsToggled;
 					break;
 				case "refresh":
 					var list = model.Lists.FirstOrDefault(l => ((IListViewController)l).RefreshAllowed && l.IsPullToRefreshEnabled)

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
@@ -63,11 +62,6 @@ namespace Xamarin.Forms.Headless
 		public static MainThreadDispatcher Dispatcher { get; private set; }
 
 		/// <summary>
-		/// Raised (on the main thread) when a page shows an alert or action sheet.
-		/// </summary>
-		public static event Action<PendingAlert> AlertShown;
-
-		/// <summary>
 		/// Alerts and action sheets shown and not answered, the newest last.
 		/// </summary>
 		public static IReadOnlyList<PendingAlert> Alerts
@@ -120,7 +114,6 @@ namespace Xamarin.Forms.Headless
 		{
 			lock (sync)
 				alerts.Add(alert);
-			AlertShown?.Invoke(alert);
 		}
 
 		/// <summary>
@@ -203,7 +196,7 @@ namespace Xamarin.Forms.Headless
 
 			public Color GetNamedColor(string name) => Color.Default;
 
-			public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => new HttpClient().GetStreamAsync(uri);
+			public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
 
 			public IIsolatedStorageFile GetUserStoreForApplication() => new FolderStorage();
 

@@ -28,7 +28,7 @@ namespace Xamarin.Forms.Headless
 
 		/// <summary>
 		/// Raised (on the main thread) with an exception that main-thread work did not handle; on a
-		/// phone it would end the app. Unhandled ones are written to standard error.
+		/// phone it would end the app.
 		/// </summary>
 		public event Action<Exception> UnhandledException;
 
@@ -162,10 +162,7 @@ namespace Xamarin.Forms.Headless
 				}
 				catch (Exception e)
 				{
-					if (UnhandledException != null)
-						UnhandledException(e);
-					else
-						Console.Error.WriteLine("Unhandled exception on the main thread: " + e);
+					UnhandledException?.Invoke(e);
 				}
 				lock (sync)
 				{

@@ -102,8 +102,6 @@ namespace Xamarin.Forms.Headless
 
 		static bool Shown(Element e) => !(e is VisualElement ve) || (ve.IsVisible && ve.HeightRequest != 0);
 
-		static string TextOf(Label label) => label.Text ?? (label.FormattedText == null ? null : string.Concat(label.FormattedText.Spans.Select(s => s.Text)));
-
 		static List<TapGestureRecognizer> Taps(Element e) =>
 			(e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().Where(t => t.NumberOfTapsRequired == 1).ToList() ?? new List<TapGestureRecognizer>();
 
@@ -137,7 +135,7 @@ namespace Xamarin.Forms.Headless
 			if (!Shown(e))
 				return;
 			opacity *= (e as VisualElement)?.Opacity ?? 1;
-			string text = e is Label l ? TextOf(l) : (e as Button)?.Text;
+			string text = e is Label l ? l.Text : (e as Button)?.Text;
 			if (!string.IsNullOrEmpty(text))
 			{
 				texts.Add(text);
@@ -148,7 +146,7 @@ namespace Xamarin.Forms.Headless
 		}
 
 		static bool Interactive(Element e) =>
-			Shown(e) && (e is Button || e is InputView || e is Picker || e is Switch || e is CheckBox || e is ListView || Taps(e).Count > 0
+			Shown(e) && (e is Button || e is InputView || e is Picker || e is Switch || e is ListView || Taps(e).Count > 0
 				|| Children(e).Any(Interactive));
 
 		/// <summary>
@@ -164,8 +162,6 @@ namespace Xamarin.Forms.Headless
 				names.Add(lastLabel);
 			for (var p = e; p != null && !(p is Page); p = p.Parent)
 			{
-				if (!string.IsNullOrEmpty(p.AutomationId))
-					names.Add(p.AutomationId);
 				if (!string.IsNullOrEmpty(p.StyleId))
 					names.Add(p.StyleId);
 			}
@@ -185,7 +181,7 @@ namespace Xamarin.Forms.Headless
 			switch (e)
 			{
 				case Label label:
-					string text = TextOf(label);
+					string text = label.Text;
 					if (string.IsNullOrEmpty(text))
 						return;
 					item = Add(taps.Count > 0 ? "tap" : null, text.Replace("\n", "\n" + new string(' ', 2 * depth + 2)), depth, e);
@@ -201,23 +197,14 @@ namespace Xamarin.Forms.Headless
 					item.Tap = ((IButtonController)button).SendClicked;
 					item.Enabled = button.IsEnabled;
 					return;
-				case ImageButton imageButton:
-					string id = imageButton.AutomationId ?? (imageButton.Source as FileImageSource)?.File;
-					if (id == null)
-						return;
-					item = Add("button", id, depth, e);
-					item.Names.Add(id);
-					item.Tap = ((IButtonController)imageButton).SendClicked;
-					item.Enabled = imageButton.IsEnabled;
-					return;
 				case InputView input:
-					var names = FieldNames(e, (input as Entry)?.Placeholder ?? (input as Editor)?.Placeholder);
+					var names = FieldNames(e, (input as Entry)?.Placeholder);
 					string value = input.Text ?? "";
 					if ((input as Entry)?.IsPassword == true)
 						value = new string('*', value.Length);
-					item = Add(input is Editor ? "editor" : "entry", names[0] + ": " + value + (input.IsReadOnly ? " (read-only)" : ""), depth, e);
+					item = Add("entry", names[0] + ": " + value, depth, e);
 					item.Names = names;
-					item.Enabled = input.IsEnabled && !input.IsReadOnly;
+					item.Enabled = input.IsEnabled;
 					return;
 				case Picker picker:
 					names = FieldNames(e, picker.Title);
@@ -231,12 +218,6 @@ namespace Xamarin.Forms.Headless
 					item = Add("switch", names[0] + ": " + (toggle.IsToggled ? "on" : "off"), depth, e);
 					item.Names = names;
 					item.Enabled = toggle.IsEnabled;
-					return;
-				case CheckBox check:
-					names = FieldNames(e, null);
-					item = Add("check", names[0] + ": " + (check.IsChecked ? "on" : "off"), depth, e);
-					item.Names = names;
-					item.Enabled = check.IsEnabled;
 					return;
 				case ActivityIndicator activity:
 					if (activity.IsRunning)
@@ -270,35 +251,15 @@ namespace Xamarin.Forms.Headless
 
 		void WalkList(ListView list, int depth, double opacity)
 		{
-			var controller = (IListViewController)list;
 			Lists.Add(list);
-			if (controller.HeaderElement != null)
-				Walk(controller.HeaderElement, depth, opacity);
 			if (list.IsRefreshing)
 				Add("refreshing", "", depth, list);
 			var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-			if (list.IsGroupingEnabled)
-			{
-				for (int g = 0; g < templated.Count; g++)
-				{
-					var group = templated.GetGroup(g);
-					var header = group.HeaderContent as TextCell;
-					if (!string.IsNullOrEmpty(header?.Text))
-						Add("group", header.Text, depth, header);
-					for (int i = 0; i < group.Count; i++)
-						WalkRow(list, group[i], g, i, depth, opacity);
-				}
-			}
-			else
-			{
-				for (int i = 0; i < templated.Count; i++)
-					WalkRow(list, templated[i], -1, i, depth, opacity);
-			}
-			if (controller.FooterElement != null)
-				Walk(controller.FooterElement, depth, opacity);
+			for (int i = 0; i < templated.Count; i++)
+				WalkRow(list, templated[i], i, depth, opacity);
 		}
 
-		void WalkRow(ListView list, Cell cell, int group, int index, int depth, double opacity)
+		void WalkRow(ListView list, Cell cell, int index, int depth, double opacity)
 		{
 			var controller = (IListViewController)list;
 			var texts = new List<string>();
@@ -307,9 +268,7 @@ namespace Xamarin.Forms.Headless
 			if (view != null && !Shown(view))
 				return;
 			lastLabel = null;
-			if (cell is TextCell textCell)
-				texts.AddRange(new[] { textCell.Text, textCell.Detail }.Where(t => !string.IsNullOrEmpty(t)));
-			else if (view != null)
+			if (view != null)
 				Texts(view, 1, texts, ref least);
 			bool interactive = view != null && Interactive(view);
 			if (!interactive && texts.Count == 0)
@@ -323,10 +282,7 @@ namespace Xamarin.Forms.Headless
 				row.Names.Add(row.Text);
 				row.Enabled = cell.IsEnabled;
 				row.Dimmed = opacity * least < 0.5;
-				if (group >= 0)
-					row.Tap = () => controller.NotifyRowTapped(group, index, cell);
-				else
-					row.Tap = () => controller.NotifyRowTapped(index, cell);
+				row.Tap = () => controller.NotifyRowTapped(index, cell);
 			}
 			foreach (var action in cell.ContextActions)
 			{

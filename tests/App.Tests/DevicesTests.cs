@@ -215,15 +215,12 @@ namespace App.Tests
 		}
 
 		[Theory]
-		[InlineData("SN:CC8MN0012345;MAC:0004F32A105C", "00:04:F3:2A:10:5E", "CC8MN0012345")]
-		[InlineData("MAC:00:04:F3:31:77:FE;SN:CC6UL0067890", "00:04:F3:31:78:00", "CC6UL0067890")]
-		[InlineData("PN:CC-KIT;MAC:0004f32a105c", "00:04:F3:2A:10:5E", "")]
-		public void LabelGivesTheBoardBluetoothMAC(string label, string bleMac, string serial)
+		[InlineData("SN:CC8MN0012345;MAC:0004F32A105C", "00:04:F3:2A:10:5E")]
+		[InlineData("MAC:00:04:F3:31:77:FE;SN:CC6UL0067890", "00:04:F3:31:78:00")]
+		[InlineData("PN:CC-KIT;MAC:0004f32a105c", "00:04:F3:2A:10:5E")]
+		public void LabelGivesTheBoardBluetoothMAC(string label, string bleMac)
 		{
-			QRData data = QRData.FromString(label);
-
-			Assert.Equal(bleMac, data.BLEMac);
-			Assert.Equal(serial, data.SerialNumber);
+			Assert.Equal(bleMac, QRData.FromString(label).BLEMac);
 		}
 
 		[Theory]

@@ -18,7 +18,7 @@ namespace Bindings.Tests
 
 			public void LicenseVerificationCallback (bool isSuccess, string msg) => Calls.Add (isSuccess + " " + msg);
 			public void BarcodeResultCallback (int frameID, BarcodeResult[] textResults)
-				=> Calls.Add (frameID + ":" + string.Join (",", System.Array.ConvertAll (textResults, r => r.BarcodeFormatString + " " + r.BarcodeText)));
+				=> Calls.Add (frameID + ":" + string.Join (",", System.Array.ConvertAll (textResults, r => r.BarcodeText)));
 		}
 
 		[Fact]
@@ -94,7 +94,7 @@ namespace Bindings.Tests
 
 		/// <summary>
 		/// The SDK handing a frame's results to the reader's listener, as it would under a verified licence:
-		/// the app hears each barcode's text and format.
+		/// the app hears each barcode's text.
 		/// </summary>
 		[Fact]
 		public void ResultsReachTheAppMappedToBarcodeResults ()
@@ -104,9 +104,8 @@ namespace Bindings.Tests
 			reader.AddResultListener (listener);
 			var result = new JObject ("com/dynamsoft/dbr/TextResult");
 			result.Props ["barcodeText"] = "label";
-			result.Props ["barcodeFormatString"] = "QR_CODE";
 			Vm.Call (Vm.Of<JavaReader> (reader.Reader).Props ["TextResultListener"], "textResultCallback", 7, null, new [] { result, null });
-			Assert.Equal (new [] { "7:QR_CODE label" }, listener.Calls);
+			Assert.Equal (new [] { "7:label" }, listener.Calls);
 		}
 	}
 }

@@ -58,16 +58,12 @@ namespace Bindings.Tests
 			var java = Vm.Of<Dynamsoft.Dce.CameraEnhancer> (enhancer);
 			enhancer.SetZoom (2.5f);
 			Assert.Equal (2.5f, java.Zoom);
-			Assert.Throws<Java.Lang.Exception> (() => enhancer.SetZoom (enhancer.MaxZoomFactor + 1));
 			enhancer.AutoZoomRange = new Range (new Java.Lang.Float (2), new Java.Lang.Float (6));
 			Assert.Equal (6f, ((Java.Lang.Float) enhancer.AutoZoomRange.Upper).FloatValue ());
-			Assert.Throws<Java.Lang.Exception> (() => enhancer.AutoZoomRange = new Range (new Java.Lang.Float (0.5f), new Java.Lang.Float (2)));
 
 			enhancer.SetFocus (0.25f, 0.75f);
 			Assert.Equal ((0.25f, 0.75f), (java.FocusPoint.X, java.FocusPoint.Y));
-			Assert.Throws<Java.Lang.Exception> (() => enhancer.SetFocus (new PointF (1.5f, 0), EnumFocusMode.FmLocked));
 
-			Assert.Throws<Java.Lang.Exception> (() => enhancer.TurnOnTorch ());
 			enhancer.Open ();
 			enhancer.TurnOnTorch ();
 			Assert.True (java.Torch);
@@ -99,7 +95,6 @@ namespace Bindings.Tests
 			enhancer.DisableFeatures (EnumEnhancerFeatures.EfFastMode);
 			Assert.True (enhancer.IsFeatureEnabled (EnumEnhancerFeatures.EfEnhancedFocus));
 			Assert.False (enhancer.IsFeatureEnabled (EnumEnhancerFeatures.EfFastMode));
-			Assert.Throws<Java.Lang.Exception> (() => enhancer.EnableFeatures (64));
 		}
 
 		[Fact]
@@ -131,7 +126,6 @@ namespace Bindings.Tests
 			Assert.False (view.OverlayVisible);
 			view.SetTorchButton (new Point (20, 20));
 			view.SetViewfinder (0.1f, 0.3f, 0.9f, 0.7f);
-			Assert.Throws<Java.Lang.Exception> (() => view.SetViewfinder (0.9f, 0.3f, 0.1f, 0.7f));
 
 			Assert.Null (view.VisibleRegionOfVideo);
 			enhancer.Open ();

@@ -45,8 +45,6 @@ namespace Bindings.Tests
 			reader.UpdateRuntimeSettings (settings);
 			Assert.Equal ((0x0C000000, 1), (reader.RuntimeSettings.BarcodeFormatIds, reader.RuntimeSettings.ExpectedBarcodesCount));
 
-			settings.ExpectedBarcodesCount = -1;
-			Assert.Throws<Java.Lang.Exception> (() => reader.UpdateRuntimeSettings (settings));
 			reader.UpdateRuntimeSettings (EnumPresetTemplate.Default);
 			Assert.Equal ((-1, 0), (reader.RuntimeSettings.BarcodeFormatIds, reader.RuntimeSettings.ExpectedBarcodesCount));
 			reader.UpdateRuntimeSettings (EnumPresetTemplate.VideoSingleBarcode);

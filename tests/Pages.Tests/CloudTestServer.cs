@@ -9,7 +9,7 @@ namespace Pages.Tests
 {
 	/// <summary>
 	/// The cloud stand-in for the page tests: started lazily (again by Restart), on a free loopback port, with the settings
-	/// that point the app (CLOUD_SERVICES_URL, DRM_SERVER_URL) and the SMS retriever (CLOUD_SMS_FOLDER) at it.
+	/// that point the app (CLOUD_SERVICES_URL) and the SMS retriever (CLOUD_SMS_FOLDER) at it.
 	/// </summary>
 	public static class CloudTestServer
 	{
@@ -27,7 +27,6 @@ namespace Pages.Tests
 			Environment.SetEnvironmentVariable(CloudServer.SETTING_SMS_FOLDER, SMSFolder);
 			server = CloudServer.Start(SMSFolder);
 			Environment.SetEnvironmentVariable("CLOUD_SERVICES_URL", server.Address + "/ws/");
-			Environment.SetEnvironmentVariable("DRM_SERVER_URL", server.Address);
 			return server;
 		}
 

@@ -59,7 +59,7 @@ namespace Pages.Tests
 			var scanPage = (DynamsoftScanPage)screen.CurrentPage;
 
 			// As the reader SDK hands a decoded label (the licence gate keeps the stand-in from decoding).
-			scanPage.BarcodeResultCallback(1, new[] { new BarcodeResult { BarcodeText = LABEL_8MN, BarcodeFormatString = "QR_CODE" } });
+			scanPage.BarcodeResultCallback(1, new[] { new BarcodeResult { BarcodeText = LABEL_8MN } });
 
 			string shown = WaitFor("[popup] PasswordPage");
 			Assert.Contains("=== Manage device ===", shown);

@@ -9,8 +9,8 @@ namespace ConnectCoreBLEConfigurator.Models
 	/// <summary>
 	/// What the label of a board tells. The label's text is a list of KEY:VALUE fields separated by
 	/// ';', in any order, e.g. "SN:CC8MN0012345;MAC:0004F32A105C": MAC is the board's MAC address
-	/// (twelve hex digits, with or without ':' separators) and is required; SN is the serial number;
-	/// other fields are ignored.
+	/// (twelve hex digits, with or without ':' separators) and is required; other fields (SN, the
+	/// serial number) are ignored.
 	/// </summary>
 	public class QRData
 	{
@@ -18,7 +18,6 @@ namespace ConnectCoreBLEConfigurator.Models
 		private const char KEY_SEPARATOR = ':';
 
 		private const string KEY_MAC = "MAC";
-		private const string KEY_SERIAL = "SN";
 
 		private const string ERROR_FIELD = "Label field '{0}' is not KEY:VALUE";
 		private const string ERROR_NO_MAC = "The label has no MAC address";
@@ -34,15 +33,9 @@ namespace ConnectCoreBLEConfigurator.Models
 		/// </summary>
 		public string BLEMac => MACUtils.CalculateBluetoothMAC(MAC);
 
-		/// <summary>
-		/// Serial number of the board, empty if the label does not give it.
-		/// </summary>
-		public string SerialNumber { get; }
-
-		private QRData(string mac, string serialNumber)
+		private QRData(string mac)
 		{
 			MAC = mac;
-			SerialNumber = serialNumber;
 		}
 
 		/// <summary>
@@ -65,12 +58,11 @@ namespace ConnectCoreBLEConfigurator.Models
 			if (!fields.TryGetValue(KEY_MAC, out string mac))
 				throw new QRParsingException(ERROR_NO_MAC);
 			// Without separators, a MAC must be exactly twelve digits before it is put in pairs.
-			string beautified = mac.Contains(MACUtils.MAC_SEPARATOR.ToString()) || mac.Length == 12 ? MACUtils.BeautifyMAC(mac) : mac;
+			string beautified = mac.Length == 12 ? MACUtils.BeautifyMAC(mac) : mac;
 			if (!new MACValidator().Validate(beautified))
 				throw new QRParsingException(string.Format(ERROR_MAC, mac));
 
-			fields.TryGetValue(KEY_SERIAL, out string serialNumber);
-			return new QRData(beautified.ToUpperInvariant(), serialNumber ?? "");
+			return new QRData(beautified.ToUpperInvariant());
 		}
 	}
 }

@@ -1,8 +1,6 @@
-using System;
-using System.Threading.Tasks;
 using ConnectCoreBLEConfigurator.Models;
+using ConnectCoreBLEConfigurator.ViewModels;
 using Xamarin.Forms;
-using XBeeLibrary.Core.Exceptions;
 
 namespace ConnectCoreBLEConfigurator.Pages
 {
@@ -11,9 +9,6 @@ namespace ConnectCoreBLEConfigurator.Pages
     /// </summary>
     public class BluetoothContentPage : CustomContentPage
     {
-        private const string TASK_DISCONNECT = "Disconnecting device...";
-        private const string ERROR_CLOSE_DEVICE = "Error closing device: {0}";
-
         protected ConnectCoreDevice device;
 
         public BluetoothContentPage() : this((ConnectCoreDevice)null)
@@ -34,24 +29,12 @@ namespace ConnectCoreBLEConfigurator.Pages
         }
 
         /// <summary>
-        /// Closes the connection with the device and returns to the home page. Close errors are
-        /// only logged, so the app returns home even when closing fails.
+        /// Closes the connection with the device and returns to the home page, as the device view
+        /// models do.
         /// </summary>
-        public async void DisconnectDevice()
+        public void DisconnectDevice()
         {
-            await Task.Run(() =>
-            {
-                ShowLoadingDialog(TASK_DISCONNECT);
-                try
-                {
-                    device?.Close();
-                }
-                catch (XBeeException ex)
-                {
-                    Console.Out.WriteLine(string.Format(ERROR_CLOSE_DEVICE, ex.Message));
-                }
-                NavigateHome();
-            });
+            new DeviceViewModelBase(device).DisconnectDevice();
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace ConnectCoreBLEConfigurator.Pages
         public DevicePage(QRData qrData, bool isGettingStarted) : base(null)
         {
             this.isGettingStarted = isGettingStarted;
-            bleMac = MACUtils.CalculateBluetoothMAC(qrData.MAC);
+            bleMac = qrData.BLEMac;
             devicePageViewModel = new DevicePageViewModel(bleMac);
             InitializePage();
         }
@@ -194,7 +194,7 @@ namespace ConnectCoreBLEConfigurator.Pages
             BluetoothManager.DeviceAdvertisedHandler handler = (IDevice advertised) =>
             {
                 var connectCoreDevice = new ConnectCoreDevice(advertised);
-                if (string.Equals(connectCoreDevice.BLEMac?.Replace(":", ""), bleMac.Replace(":", ""), StringComparison.OrdinalIgnoreCase))
+                if (connectCoreDevice.BLEMac == bleMac)
                     found.TrySetResult(connectCoreDevice);
             };
             bluetoothManager.DeviceAdvertised += handler;

@@ -276,13 +276,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		/// <summary>
 		/// The account as the form holds it now.
 		/// </summary>
-		public AccountInformation CurrentAccount
-		{
-			get
-			{
-				return GetAccountInformation();
-			}
-		}
+		public AccountInformation CurrentAccount => GetAccountInformation();
 
 		public AccountInformation GetAccountInformation()
 		{

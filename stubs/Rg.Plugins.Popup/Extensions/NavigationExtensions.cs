@@ -1,20 +1,8 @@
-// Stand-in for Rg.Plugins.Popup (not served): popup calls on a page's navigation (TokenPage imports
-// this namespace).
-using System.Threading.Tasks;
-using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Services;
-using Xamarin.Forms;
-
+// Stand-in for Rg.Plugins.Popup (not served): the namespace of popup calls on a page's navigation
+// (TokenPage imports this namespace; it calls none of them).
 namespace Rg.Plugins.Popup.Extensions
 {
 	public static class NavigationExtensions
 	{
-		/// <summary>
-		/// Shows a popup over the page.
-		/// </summary>
-		public static Task PushPopupAsync(this INavigation navigation, PopupPage page, bool animate = true)
-		{
-			return PopupNavigation.Instance.PushAsync(page, animate);
-		}
 	}
 }

@@ -101,11 +101,7 @@ namespace ConnectCoreBLEConfigurator.Models.Bluetooth
 						throw new CommunicationException(ERROR_NO_ANSWER);
 					response = JsonConvert.DeserializeObject<DEYResponse>(Encoding.UTF8.GetString(answer.Data));
 				}
-				catch (XBeeException e)
-				{
-					throw new CommunicationException(string.Format(ERROR_REQUEST, e.Message), e);
-				}
-				catch (JsonException e)
+				catch (Exception e) when (e is XBeeException || e is JsonException)
 				{
 					throw new CommunicationException(string.Format(ERROR_REQUEST, e.Message), e);
 				}

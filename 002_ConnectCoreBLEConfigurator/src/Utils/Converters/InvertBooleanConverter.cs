@@ -16,7 +16,7 @@ namespace ConnectCoreBLEConfigurator.Utils.Converters
 
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			return !(bool)value;
+			throw new NotSupportedException();
 		}
 	}
 }
