@@ -220,6 +220,13 @@ namespace Xamarin.Forms.Headless
 					nav.Pushed += (sender, e) => Update();
 					nav.Popped += (sender, e) => Update();
 					nav.PoppedToRoot += (sender, e) => Update();
+					// As on a phone, the navigation's views are changed on the main thread only.
+					var controller = (INavigationPageController)nav;
+					controller.PushRequested += OnMainThreadOnly;
+					controller.PopRequested += OnMainThreadOnly;
+					controller.PopToRootRequested += OnMainThreadOnly;
+					controller.InsertPageBeforeRequested += OnMainThreadOnly;
+					controller.RemovePageRequested += OnMainThreadOnly;
 				}
 				var inner = (top as IPageContainer<Page>)?.CurrentPage;
 				if (inner == null || inner == top)
@@ -242,6 +249,12 @@ namespace Xamarin.Forms.Headless
 				page.IsPlatformEnabled = false;
 				enabled.Remove(page);
 			}
+		}
+
+		static void OnMainThreadOnly(object sender, Internals.NavigationRequestedEventArgs e)
+		{
+			if (!HeadlessPlatform.Dispatcher.IsMainThread)
+				throw new InvalidOperationException("Only the original thread that created a view hierarchy can touch its views.");
 		}
 
 		void Enable(Page page)

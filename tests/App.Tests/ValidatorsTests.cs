@@ -44,6 +44,8 @@ namespace App.Tests
 		[InlineData("+34 612345678", true)]
 		[InlineData("(555) 123-4567", true)]
 		[InlineData("12345", false)]
+		[InlineData("+34 612345678 999", false)]
+		[InlineData("99 (555) 123-4567", false)]
 		[InlineData("", false)]
 		public void PhoneRule(string value, bool valid)
 		{

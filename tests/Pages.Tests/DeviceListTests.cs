@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using ConnectCoreBLEConfigurator.Models.Bluetooth;
 using ConnectCoreBLEConfigurator.ViewModels;
 using Xunit;
@@ -36,6 +37,35 @@ namespace Pages.Tests
 			shown = Do("tap " + BOARD_6UL);
 			Assert.Contains("=== Device List ===", shown);
 			Assert.DoesNotContain("[popup]", shown);
+		}
+
+		[Fact]
+		public void RefreshWhileStopped_ScansAgainAndRefillsTheList()
+		{
+			OpenList();
+			Assert.Contains("[button] Scan", Do("tap Stop"));
+
+			Do("refresh");
+			string shown = WaitFor(BOARD_8MN);
+			Assert.Contains("[button] Stop", shown);
+			Assert.DoesNotContain("[refreshing]", shown);
+		}
+
+		[Fact]
+		public void BackFromABoardWithinTheScanInterval_RescansOnceATick()
+		{
+			var viewModel = OpenList();
+			Do("tap " + BOARD_6UL);
+			Assert.Contains("=== Device List ===", Do("tap Cancel"));
+
+			int scansStarted = 0;
+			viewModel.PropertyChanged += (sender, e) =>
+			{
+				if (e.PropertyName == nameof(viewModel.ScanStatus))
+					Interlocked.Increment(ref scansStarted);
+			};
+			Do("wait 10.5");
+			Assert.Equal(1, scansStarted);
 		}
 
 		[Fact]

@@ -53,19 +53,27 @@ namespace Pages.Tests
 		}
 
 		[Fact]
-		public void ScanPage_GoodRead_OpensDevicePageOfThatBoard_WhichGoesOnToNetworkStep()
+		public void ScanPage_GoodRead_OpensDevicePageOfThatBoard_AgainAfterComingBack_WhichGoesOnToNetworkStep()
 		{
 			Assert.Contains("Step 1 of 5", Do("tap Get started"));
 			var scanPage = (DynamsoftScanPage)screen.CurrentPage;
+			string shown;
+			for (int read = 1; read <= 2; read++)
+			{
+				// As the reader SDK hands a decoded label (the licence gate keeps the stand-in from decoding).
+				scanPage.BarcodeResultCallback(read, new[] { new BarcodeResult { BarcodeText = LABEL_8MN } });
 
-			// As the reader SDK hands a decoded label (the licence gate keeps the stand-in from decoding).
-			scanPage.BarcodeResultCallback(1, new[] { new BarcodeResult { BarcodeText = LABEL_8MN } });
-
-			string shown = WaitFor("[popup] PasswordPage");
-			Assert.Contains("=== Manage device ===", shown);
-			Assert.Contains("Step 2 of 5", shown);
-			Assert.False(ReaderScanning());
-			Assert.Equal("CLOSED", CameraState());
+				shown = WaitFor("[popup] PasswordPage");
+				Assert.Contains("=== Manage device ===", shown);
+				Assert.Contains("Step 2 of 5", shown);
+				Assert.False(ReaderScanning());
+				Assert.Equal("CLOSED", CameraState());
+				if (read == 1)
+				{
+					Assert.Contains("=== Scan label ===", Do("tap Cancel"));
+					Assert.True(ReaderScanning());
+				}
+			}
 
 			Do("type Password " + PASSWORD_8MN);
 			shown = Do("tap Connect");

@@ -104,12 +104,21 @@ namespace ConnectCoreBLEConfigurator.Pages
 
             try
             {
-                // First, create account.
-                CreateAccount(accountInformation);
+                // First, create account. A refused creation is reported as a creation error below,
+                // not as an activation error.
+                try
+                {
+                    CreateAccount(accountInformation);
+                }
+                catch (CloudServicesException cloudServicesException)
+                {
+                    throw new Exception(cloudServicesException.Message, cloudServicesException);
+                }
 
                 // After creating, the activation token needs to be retrieved.
                 // Once the token is available, activate the account with it.
                 await ActivateAccountAsync(accountInformation);
+                HideLoadingDialog();
 
                 await DisplayAlert(TITLE_DEVICE_PROVISIONED, MESSAGE_DEVICE_PROVISIONED, BUTTON_OK);
                 // The session is closed only after the success alert has been dismissed. Any

@@ -22,6 +22,8 @@ namespace ConnectCoreBLEConfigurator.Pages
 		private readonly BluetoothManager bluetoothManager;
 		private bool pageVisible;
 		private bool initializing;
+		// Counts the continuous scans started; the timers of an earlier one stop at their next tick.
+		private int continuousScan;
 
 		// Events.
 		private readonly BluetoothManager.DeviceAdvertisedHandler deviceAdvertisedHandler;
@@ -195,32 +197,33 @@ namespace ConnectCoreBLEConfigurator.Pages
 			deviceListPageViewModel.ClearDevicesList();
 
 			StartScanning();
+			int scan = ++continuousScan;
 
 			// Visible task to restart the scan.
 			Device.StartTimer(TimeSpan.FromMilliseconds(SCAN_INTERVAL), () =>
 			{
 				// The scan is restarted only if it is still running, so a scan the user stopped
 				// stays stopped.
-				if (bluetoothManager.IsScanning && pageVisible)
+				if (bluetoothManager.IsScanning && pageVisible && scan == continuousScan)
 					StartScanning();
 
 				// Returning false ends the timer, so both timers stop on their first tick after
-				// the page disappears.
-				return pageVisible;
+				// the page disappears or another continuous scan starts.
+				return pageVisible && scan == continuousScan;
 			});
 
 			// Refresh the device list.
 			Device.StartTimer(TimeSpan.FromMilliseconds(SCAN_INTERVAL), () =>
 			{
 				// Invisible task to check devices status.
-				if (bluetoothManager.IsScanning && pageVisible)
+				if (bluetoothManager.IsScanning && pageVisible && scan == continuousScan)
 				{
 					// Get active devices list.
 					foreach (ConnectCoreDevice d in deviceListPageViewModel.Devices)
 						d.IsActive = DateTimeOffset.Now.ToUnixTimeMilliseconds() - d.LastUpdated < SCAN_INTERVAL;
 				}
 
-				return pageVisible;
+				return pageVisible && scan == continuousScan;
 			});
 		}
 
@@ -281,8 +284,9 @@ namespace ConnectCoreBLEConfigurator.Pages
 
 			var storedPassword = await device.GetStoredPassword();
 
-			// Only devices with a stored password get the remove action.
-			if (storedPassword != null)
+			// Only devices with a stored password get the remove action, and only while the cell
+			// still shows that device.
+			if (storedPassword != null && deviceViewCell.BindingContext == device)
 			{
 				deviceViewCell.ContextActions.Add(new MenuItem
 				{

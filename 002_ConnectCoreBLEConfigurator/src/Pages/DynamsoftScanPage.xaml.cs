@@ -61,6 +61,7 @@ namespace ConnectCoreBLEConfigurator.Pages
 			ConnectCoreBLEConfiguratorApp.dbr.StartScanning();
 			ConnectCoreBLEConfiguratorApp.dce.Open();
 			scanning = true;
+			evaluating = false;
 		}
 
 		protected override void OnDisappearing()
@@ -104,8 +105,8 @@ namespace ConnectCoreBLEConfigurator.Pages
 			}
 			catch (Exceptions.QRParsingException)
 			{
-				// Only an unreadable code clears the flag; after a good read it stays set and
-				// scanning stops.
+				// An unreadable code clears the flag at once; after a good read it stays set and
+				// scanning stops until the page appears again.
 				evaluating = false;
 			}
 		}

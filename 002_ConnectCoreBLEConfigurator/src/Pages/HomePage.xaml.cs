@@ -37,6 +37,7 @@ namespace ConnectCoreBLEConfigurator.Pages
             // Mark page as not navigating on appearing
             navigating = false;
 
+            ButtonsView.ItemAppeared -= ButtonsViewIndexChanged;
             ButtonsView.ItemAppeared += ButtonsViewIndexChanged;
         }
 

@@ -126,8 +126,12 @@ namespace ConnectCoreBLEConfigurator.Pages
                 {
                     // Removes the page just below this one before going back, so the user lands
                     // two levels up instead of returning to the previous page. With fewer than two
-                    // pages on the stack the index is negative.
-                    Navigation.RemovePage(Navigation.NavigationStack[Navigation.NavigationStack.Count - 2]);
+                    // pages on the stack the index is negative. Like the pop, it runs on the UI
+                    // thread.
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        Navigation.RemovePage(Navigation.NavigationStack[Navigation.NavigationStack.Count - 2]);
+                    });
                     NavigateBack();
                 }
             });

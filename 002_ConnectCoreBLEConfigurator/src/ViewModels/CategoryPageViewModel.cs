@@ -152,15 +152,15 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		
 		public async void RefreshSettings()
 		{
-			// Skips re-entry while a read or write is in progress. The check runs before the flag
-			// is set inside Task.Run, so two quick calls can both pass it.
+			// Skips re-entry while a read or write is in progress. The flag is set with the check,
+			// before Task.Run, so a second quick call cannot pass it.
 			if (this.isBusy)
 			{
 				return;
 			}
+			this.IsBusy = true;
 			await Task.Run(async () =>
 			{
-				this.IsBusy = true;
 				this.ReplaceLoadingDialog(TASK_READ_SETTINGS);
 				this.AreSettingsRefreshing = false;
 				try
@@ -214,7 +214,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 				}
 				catch (CommunicationException ex)
 				{
-					await this.DisplayAlert(TITLE_ERROR_WRITE_SETTINGS, string.Format(ex.Message));
+					await this.DisplayAlert(TITLE_ERROR_WRITE_SETTINGS, ex.Message);
 				}
 				finally
 				{

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ConnectCoreBLEConfigurator.Models;
 using ConnectCoreBLEConfigurator.Pages;
+using Xamarin.Forms;
 
 namespace ConnectCoreBLEConfigurator.ViewModels
 {
@@ -15,10 +16,16 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		public ConfigurationPageViewModel(ConnectCoreDevice device, bool isGettingStarted) : base(device)
         {
 			// The list is filled on a background thread after the constructor returns. The list is
-			// not observable, so bindings read before it is filled will not see the additions.
+			// not observable, so the filled list replaces the empty one on the main thread and
+			// bindings are told of it.
 			Task.Run(() => {
+				List<CategoryViewModel> categories = new List<CategoryViewModel>();
 				foreach (ConfigurationCategory category in device.ConfigurationCategories)
-					Categories.Add(new CategoryViewModel(device, category,isGettingStarted));
+					categories.Add(new CategoryViewModel(device, category,isGettingStarted));
+				Device.BeginInvokeOnMainThread(() => {
+					Categories = categories;
+					RaisePropertyChangedEvent("Categories");
+				});
 			});
 		}
 		

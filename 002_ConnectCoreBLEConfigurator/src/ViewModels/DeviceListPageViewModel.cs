@@ -189,10 +189,10 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 			this.IsRefreshing = true;
 			this.ClearDevicesList();
 
-			// StopScanning is called only when no scan is running. An active scan keeps running
-			// and refills the cleared list.
+			// A scan is started only when none is running. An active scan keeps running and
+			// refills the cleared list.
 			if (!this.IsScanning)
-				this.bluetoothManager.StopScanning();
+				this.bluetoothManager.StartScanning();
 		}
 
 		private async void ClearPasswordsControl()

@@ -11,7 +11,7 @@ namespace ConnectCoreBLEConfigurator.Utils.Validators
         /// Matches a + prefix of 1 or 2 digits followed by 9 or 10 digits, or a 3-3-4 number with
         /// optional parentheses and space, dot or dash separators.
         /// </summary>
-        private const string PHONE_PATTERN = @"^(\+\d{1,2}\s?)(\d{9,10})|(\(?\d{3}\)?[\s.-]?\d{3}[\s.-]?\d{4})$";
+        private const string PHONE_PATTERN = @"^((\+\d{1,2}\s?)(\d{9,10})|(\(?\d{3}\)?[\s.-]?\d{3}[\s.-]?\d{4}))$";
 
         public string Description => "Phone number is invalid. Remember to include country prefix.";
 
