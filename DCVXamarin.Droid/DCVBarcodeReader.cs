@@ -74,7 +74,7 @@ namespace DCVXamarin.Droid
 		}
 
 		/// <summary>
-		/// Hands the app's listener the text and format of each barcode the SDK decoded in a frame.
+		/// Hands the app's listener the text of each barcode the SDK decoded in a frame.
 		/// </summary>
 		private class ResultListener : Java.Lang.Object, ITextResultListener
 		{
