@@ -118,8 +118,7 @@ namespace Com.Dynamsoft.Dce {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_name);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				var __return = global::Java.Lang.Object.GetObject<Com.Dynamsoft.Dce.EnumCameraPosition> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				return __return;
+				return global::Java.Lang.Object.GetObject<Com.Dynamsoft.Dce.EnumCameraPosition> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Runs even when the Java call throws, so the string reference is never leaked.
 				JNIEnv.DeleteLocalRef (native_name);

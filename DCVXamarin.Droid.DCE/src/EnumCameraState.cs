@@ -145,8 +145,7 @@ namespace Com.Dynamsoft.Dce {
 				// The name must exactly match a Java constant such as OPENED; other names are
 				// handled by the Java method, not here.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				var __return = global::Java.Lang.Object.GetObject<Com.Dynamsoft.Dce.EnumCameraState> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				return __return;
+				return global::Java.Lang.Object.GetObject<Com.Dynamsoft.Dce.EnumCameraState> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Frees the string even if the Java call throws.
 				JNIEnv.DeleteLocalRef (native_name);

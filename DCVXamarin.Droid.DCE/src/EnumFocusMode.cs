@@ -124,8 +124,7 @@ namespace Com.Dynamsoft.Dce {
 				__args [0] = new JniArgumentValue (native_name);
 				// The name must match a Java constant exactly, including DEFALUT.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				var __return = global::Java.Lang.Object.GetObject<Com.Dynamsoft.Dce.EnumFocusMode> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				return __return;
+				return global::Java.Lang.Object.GetObject<Com.Dynamsoft.Dce.EnumFocusMode> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Frees the string even when the call throws.
 				JNIEnv.DeleteLocalRef (native_name);
