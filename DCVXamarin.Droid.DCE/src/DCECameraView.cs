@@ -214,13 +214,10 @@ namespace Com.Dynamsoft.Dce {
 			return cb_setScanRegionVisible_Z;
 		}
 
-		/// <summary>
-		/// The parameter name stands as it is. The value is written to ScanRegionVisible.
-		/// </summary>
-		static void n_SetScanRegionVisible_Z (IntPtr jnienv, IntPtr native__this, bool isViewfinderVisible)
+		static void n_SetScanRegionVisible_Z (IntPtr jnienv, IntPtr native__this, bool isScanRegionVisible)
 		{
 			var __this = global::Java.Lang.Object.GetObject<DCECameraView> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-			__this.ScanRegionVisible = isViewfinderVisible;
+			__this.ScanRegionVisible = isScanRegionVisible;
 		}
 
 		public virtual unsafe bool ScanRegionVisible {
