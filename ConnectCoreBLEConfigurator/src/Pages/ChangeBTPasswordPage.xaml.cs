@@ -127,7 +127,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                         DisconnectDevice();
                         if (isGettingStarted)
                         {
-                            SoundUtils.PlayAudioFile("success.mp3");
+                            SoundUtils.PlayAudioFile(SoundUtils.SUCCESS_SOUND);
                             PopupWithIcon.DisplaySuccess(
                                 null,
                                 SUBTITLE_GETTING_STARTED_FINISH,
@@ -135,7 +135,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                         }
                         else
                         {
-                            SoundUtils.PlayAudioFile("success_short.mp3");
+                            SoundUtils.PlayAudioFile(SoundUtils.SUCCESS_SHORT_SOUND);
                             PopupWithIcon.DisplaySuccess(
                                 null,
                                 TITLE_CHANGE_PASSWORD_SUCCESS,

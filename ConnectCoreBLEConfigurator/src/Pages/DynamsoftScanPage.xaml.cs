@@ -96,7 +96,7 @@ namespace ConnectCoreBLEConfigurator.Pages
 			try
 			{
 				var qrData = QRData.FromString(textResults[0].BarcodeText);
-				SoundUtils.PlayAudioFile("scan-beep.mp3");
+				SoundUtils.PlayAudioFile(SoundUtils.SCAN_BEEP_SOUND);
 				Device.BeginInvokeOnMainThread(async () =>
 				{
 					StopScanning();
