@@ -76,8 +76,8 @@ namespace ConnectCoreBLEConfigurator.Pages
                         // During guided setup, going back ends the process by disconnecting
                         // instead of returning to the previous page.
                         bool exit = await DisplayAlert(
-                        "Cancel getting started",
-                        "Navigating back will cancel the 'Getting Started' process. Do you want to continue? ",
+                        ConfigureNetworkPage.TITLE_CANCEL_GETTING_STARTED,
+                        ConfigureNetworkPage.MESSSAGE_CANCEL_GETTING_STARTED,
                         BUTTON_YES,
                         BUTTON_NO);
                         if (exit)

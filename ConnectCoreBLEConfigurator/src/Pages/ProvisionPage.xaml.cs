@@ -60,7 +60,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                 // The cloud expects the hardware address without colon separators, e.g.
                 // "00:40:9D:11:22:33" becomes "00409D112233". The same value is used for
                 // activation.
-                string mac = device.DeviceInformation.MACAddress.Replace(':'.ToString(), "");
+                string mac = device.DeviceInformation.MACAddress.Replace(MACUtils.MAC_SEPARATOR.ToString(), "");
 
                 try
                 {
@@ -83,14 +83,14 @@ namespace ConnectCoreBLEConfigurator.Pages
                         try
                         {
                             // Request the activation token
-                            ShowLoadingDialog("Requesting activation token...");
+                            ShowLoadingDialog(CreateAccountPage.TASK_REQUEST_TOKEN);
                             CloudServicesUtils.RequestActivationToken(account);
                             HideLoadingDialog();
                             // Wait for the activation token
                             string token = await CloudServicesUtils.WaitForActivationToken(account);
                             if (token == null)
                             {
-                                throw new CloudServicesException("Activation token is invalid or no token was provided.");
+                                throw new CloudServicesException(CreateAccountPage.MESSAGE_INVALID_TOKEN);
                             }
                             // Finally, activate the account with the received token
                             ShowLoadingDialog(TASK_PROVISION);

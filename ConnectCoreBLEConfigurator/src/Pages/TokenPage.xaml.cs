@@ -145,7 +145,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                 catch (CloudServicesException exc)
                 {
 	                Device.BeginInvokeOnMainThread(() => {
-                        DisplayAlert(TITLE_ERROR_REQUEST_TOKEN, string.Format(MESSAGE_ERROR_REQUEST_TOKEN, exc.Message), "Close");
+                        DisplayAlert(TITLE_ERROR_REQUEST_TOKEN, string.Format(MESSAGE_ERROR_REQUEST_TOKEN, exc.Message), CustomContentPage.BUTTON_CLOSE);
                     });
                 }
 				finally

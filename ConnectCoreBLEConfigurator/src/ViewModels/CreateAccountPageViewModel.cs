@@ -1,6 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using ConnectCoreBLEConfigurator.Models;
+using ConnectCoreBLEConfigurator.Utils;
 using ConnectCoreBLEConfigurator.Utils.Validators;
 using Xamarin.Essentials;
 
@@ -282,7 +283,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		{
 			return new AccountInformation
 			{
-				Mac = device.DeviceInformation.MACAddress.ToUpper().Replace(':'.ToString(), ""),
+				Mac = device.DeviceInformation.MACAddress.ToUpper().Replace(MACUtils.MAC_SEPARATOR.ToString(), ""),
 				User = this.User,
 				Password = Password,
 				Email = Email,

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using ConnectCoreBLEConfigurator.Models;
+using ConnectCoreBLEConfigurator.Pages;
 using Xamarin.Forms;
 using XBeeLibrary.Core.Exceptions;
 
@@ -33,7 +34,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		{
 			if (device != null)
 			{
-				if (await DisplayQuestion("Disconenct device", "Are you sure you want to disconnect the device?"))
+				if (await DisplayQuestion(CustomContentPage.TITLE_DISCONNECT_DEVICE, CustomContentPage.QUESTION_DISCONNECT))
 				{
 					DisconnectDevice();
 				}
