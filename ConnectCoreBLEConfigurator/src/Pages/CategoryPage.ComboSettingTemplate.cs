@@ -11,7 +11,7 @@ namespace ConnectCoreBLEConfigurator.Pages
 {
     public partial class CategoryPage : BluetoothContentPage
     {
-        private DataTemplate LoadDataTemplate()
+        private DataTemplate CreateComboSettingTemplate()
         {
             // The factory runs once per row, so each cell gets its own name scope and
             // "pickerControl" can be registered in every row without clashing.
@@ -23,25 +23,25 @@ namespace ConnectCoreBLEConfigurator.Pages
 
                 var stackLayout = new StackLayout { Style = (Style)FindStaticResource("SettingContainer") };
 
-                var grid = new Grid();
-                grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+                var outerGrid = new Grid();
+                outerGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
                 var rowDefinition = new RowDefinition();
                 // The row height follows the setting's IsVisible through the converter, so an
                 // invisible setting collapses its row instead of leaving a gap.
                 rowDefinition.SetBinding(RowDefinition.HeightProperty, new Binding("IsVisible", converter: (IValueConverter)FindStaticResource("VisibleToRowHeightConverter")));
-                grid.RowDefinitions.Add(rowDefinition);
+                outerGrid.RowDefinitions.Add(rowDefinition);
 
-                var grid2 = new Grid();
-                grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.4, GridUnitType.Star) });
-                grid2.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.6, GridUnitType.Star) });
-                grid2.RowDefinitions.Add(new RowDefinition { Height = new GridLength(40, GridUnitType.Absolute) });
+                var settingGrid = new Grid();
+                settingGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.4, GridUnitType.Star) });
+                settingGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.6, GridUnitType.Star) });
+                settingGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(40, GridUnitType.Absolute) });
                 // The background is added before the picker in the same cell, so the picker is
                 // drawn on top of it.
-                grid2.Children.Add(new BoxView { Style = (Style)FindStaticResource("SettingBackground") }, 1, 0);
+                settingGrid.Children.Add(new BoxView { Style = (Style)FindStaticResource("SettingBackground") }, 1, 0);
 
                 var label = new Label { Style = (Style)FindStaticResource("SettingName") };
                 label.SetBinding(Label.TextProperty, "Name");
-                grid2.Children.Add(label, 0, 0);
+                settingGrid.Children.Add(label, 0, 0);
 
                 var picker = new Picker { StyleId = "pickerControl" };
                 nameScope.RegisterName("pickerControl", picker);
@@ -53,10 +53,10 @@ namespace ConnectCoreBLEConfigurator.Pages
                 picker.Style = (Style)FindStaticResource("SettingPickerValue");
                 picker.SetBinding(VisualElement.IsEnabledProperty, "IsEnabled");
 
-                grid2.Children.Add(picker, 1, 0);
-                grid.Children.Add(grid2, 0, 0);
+                settingGrid.Children.Add(picker, 1, 0);
+                outerGrid.Children.Add(settingGrid, 0, 0);
 
-                stackLayout.Children.Add(grid);
+                stackLayout.Children.Add(outerGrid);
                 cell.View = stackLayout;
                 return cell;
             });

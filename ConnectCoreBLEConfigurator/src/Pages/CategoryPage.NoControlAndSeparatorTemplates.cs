@@ -4,7 +4,7 @@ namespace ConnectCoreBLEConfigurator.Pages
 {
     public partial class CategoryPage : BluetoothContentPage
     {
-        private DataTemplate CreateSettingTemplate()
+        private DataTemplate CreateNoControlSettingTemplate()
         {
             return new DataTemplate(() =>
             {

@@ -22,7 +22,7 @@ namespace ConnectCoreBLEConfigurator.Pages
             throw new KeyNotFoundException($"StaticResource not found for key {key}");
         }
 
-        private object LoadSettingTemplate()
+        private object LoadTextSettingTemplate()
         {
             var cell = new ViewCell();
             // Own name scope per cell, so every row can register "textControl" without clashing

@@ -38,12 +38,12 @@ namespace ConnectCoreBLEConfigurator.Pages
 
             // Each kind of setting is shown by its cell builder.
             var selector = (SettingContainerTemplateSelector)Resources["settingContainerTemplateSelector"];
-            selector.TextTemplate = new DataTemplate(LoadSettingTemplate);
+            selector.TextTemplate = new DataTemplate(LoadTextSettingTemplate);
             selector.PasswordTemplate = CreatePasswordSettingTemplate();
             selector.IntegerTemplate = new DataTemplate(new NumericSettingTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
-            selector.ComboTemplate = LoadDataTemplate();
+            selector.ComboTemplate = CreateComboSettingTemplate();
             selector.BooleanTemplate = new DataTemplate(new BooleanSettingTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
-            selector.NoControlTemplate = CreateSettingTemplate();
+            selector.NoControlTemplate = CreateNoControlSettingTemplate();
             selector.SeparatorTemplate = CreateSeparatorTemplate();
 
             if (!isGettingStarted)
