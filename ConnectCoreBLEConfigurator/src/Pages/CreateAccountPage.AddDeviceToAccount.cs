@@ -13,10 +13,10 @@ namespace ConnectCoreBLEConfigurator.Pages
         private async void AddDeviceToAccountClicked(object sender, EventArgs e)
         {
             var accountInformation = (BindingContext as CreateAccountPageViewModel).GetAccountInformation();
-            bool action = await DisplayQuestion(TITLE_CONFIRM_NUMBER,
+            bool confirmed = await DisplayQuestion(TITLE_CONFIRM_NUMBER,
             string.Format(MESSAGE_CONFIRM_NUMBER, accountInformation.Phone));
 
-            if (action)
+            if (confirmed)
             {
                 // The whole flow runs off the UI thread, so every dialog and navigation call below
                 // goes through helpers or BeginInvokeOnMainThread.

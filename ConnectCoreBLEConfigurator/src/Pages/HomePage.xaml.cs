@@ -134,11 +134,11 @@ namespace ConnectCoreBLEConfigurator.Pages
 
                 // This may be raised off the main thread, so the push below is marshalled back
                 // onto it.
-                page.Value += (obj, str) =>
+                page.Value += (sender, text) =>
                 {
                     try
                     {
-                        QRData qrData = QRData.FromString(str);
+                        QRData qrData = QRData.FromString(text);
 
                         // Display page after reading QR code (on main thread)
                         Device.BeginInvokeOnMainThread(async () =>

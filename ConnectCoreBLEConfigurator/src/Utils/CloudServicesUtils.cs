@@ -139,13 +139,13 @@ namespace ConnectCoreBLEConfigurator.Utils
                 // The MAC goes into the query string as given, so the service receives whatever
                 // format the caller passes, with or without separators.
                 Uri url = new Uri(CLOUD_SERVICES_URL + WS_DEVICE + "?mac=" + mac);
-                JObject jObject = JObject.Parse(SendRequest(url, METHOD_GET, null));
+                JObject responseJson = JObject.Parse(SendRequest(url, METHOD_GET, null));
                 // Returns false only when the status is exactly "provisioned". A missing status,
                 // an unknown status or a failed request all count as provisionable, so
                 // registration is attempted rather than blocked.
-                if (jObject.ContainsKey(TAG_STATUS))
+                if (responseJson.ContainsKey(TAG_STATUS))
                 {
-                    switch (jObject.GetValue(TAG_STATUS).ToString())
+                    switch (responseJson.GetValue(TAG_STATUS).ToString())
                     {
                         case STATUS_FREE:
                             return true;

@@ -59,15 +59,15 @@ namespace ConnectCoreBLEConfigurator.Utils
                 {
                     // Only the first entry is inspected, since each request sends a single device
                     // ID.
-                    JObject jObject = (JObject)responseJson.GetValue(KEY_LIST).First;
-                    if (jObject != null && jObject.ContainsKey(KEY_ERROR_STATUS))
+                    JObject firstEntry = (JObject)responseJson.GetValue(KEY_LIST).First;
+                    if (firstEntry != null && firstEntry.ContainsKey(KEY_ERROR_STATUS))
                     {
-                        int errorStatus = int.Parse(jObject.GetValue(KEY_ERROR_STATUS).ToString());
+                        int errorStatus = int.Parse(firstEntry.GetValue(KEY_ERROR_STATUS).ToString());
                         if (errorStatus != 200 && errorStatus != 201)
                         {
-                            if (jObject.ContainsKey(KEY_ERROR_MESSAGE))
+                            if (firstEntry.ContainsKey(KEY_ERROR_MESSAGE))
                             {
-                                errorCause = jObject.GetValue(KEY_ERROR_MESSAGE).ToString();
+                                errorCause = firstEntry.GetValue(KEY_ERROR_MESSAGE).ToString();
                                 // Two known server texts are mapped to friendlier messages. Any
                                 // other text is passed on unchanged.
                                 if (errorCause.Contains("Nothing to update"))

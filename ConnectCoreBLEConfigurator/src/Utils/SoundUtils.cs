@@ -41,25 +41,25 @@ namespace ConnectCoreBLEConfigurator.Utils
 			// Integer division truncates the sample count: 300 ms at 22050 Hz gives 6615 samples.
 			short[] buffer = new short[SAMPLING_RATE * duration / 1000];
 			// Phase step per sample as a fraction of one cycle: 880 / 22050 ≈ 0.04.
-			double period = frequency / SAMPLING_RATE;
-			double tmp = 0.0;
+			double phaseStep = frequency / SAMPLING_RATE;
+			double phase = 0.0;
 			for (int i = 0; i < buffer.Length; i++)
 			{
-				double m;
+				double amplitude;
 
 				// Triangle wave: it rises from 0 to 1 over the first quarter cycle, falls to -1 by
 				// three quarters, then climbs back to 0.
-				if (tmp < 0.25)
-					m = 4.0 * tmp;
-				else if (tmp < 0.75)
-					m = 4.0 * (0.5 - tmp);
+				if (phase < 0.25)
+					amplitude = 4.0 * phase;
+				else if (phase < 0.75)
+					amplitude = 4.0 * (0.5 - phase);
 				else
-					m = 4.0 * (tmp - 1.0);
+					amplitude = 4.0 * (phase - 1.0);
 
-				buffer[i] = (short)(short.MaxValue * m);
-				tmp += period;
-				while (tmp > 1.0)
-					tmp -= 1.0;
+				buffer[i] = (short)(short.MaxValue * amplitude);
+				phase += phaseStep;
+				while (phase > 1.0)
+					phase -= 1.0;
 			}
 
 			// Convert the buffer to raw PCM bytes.
