@@ -11,7 +11,7 @@ namespace ConnectCoreBLEConfigurator.Pages
     {
         protected ConnectCoreDevice device;
 
-        public BluetoothContentPage() : this((ConnectCoreDevice)null)
+        public BluetoothContentPage() : this(null)
         {
         }
 

@@ -262,7 +262,7 @@ namespace ConnectCoreBLEConfigurator.Pages
 			// Dispositivo activo.
 			ShowLoadingDialog("Connecting to device...");
 
-			await Navigation.PushAsync(new DevicePage(e.SelectedItem as ConnectCoreDevice, false));
+			await Navigation.PushAsync(new DevicePage(selectedDevice, false));
 		}
 
 		private async void OnBindingContextChanged(object sender, EventArgs e)

@@ -208,7 +208,7 @@ namespace ConnectCoreBLEConfigurator.Utils
                 {
                     using (StreamWriter streamWriter = new StreamWriter(request.GetRequestStream()))
                     {
-                        streamWriter.Write(data.ToString());
+                        streamWriter.Write(data);
                     }
                 }
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())

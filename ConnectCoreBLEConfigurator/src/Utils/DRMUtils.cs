@@ -44,9 +44,8 @@ namespace ConnectCoreBLEConfigurator.Utils
             {
                 {"id", deviceID }
             };
-            string dataString = data.ToString();
             string response = SendRequest(new Uri(drmCredentials.Server.URL + DEVICE_API_ADDRESS),
-                drmCredentials, METHOD_POST, dataString);
+                drmCredentials, METHOD_POST, data.ToString());
 
             // Success requires the first entry of "list" to carry error_status 200 or 201. A
             // missing or empty list, or an entry without error_status, ends in the generic
