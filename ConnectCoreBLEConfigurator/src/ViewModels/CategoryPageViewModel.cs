@@ -22,7 +22,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		private const string TASK_READ_SETTINGS = "Reading settings...";
 		private const string TASK_WRITING_SETTINGS = "Writing settings...";
 
-		private const string SETTING_CONNECT = "enable";
+		private const string SETTING_ENABLE = "enable";
 
 		private const string MESSAGE_ERROR_CONNECTIVITY = "Device has not internet access through the configured interface. Please, make sure interface configuration is correct or use another network interface.";
 		private const string TITLE_ERROR_READ_SETTINGS = "Error reading settings";
@@ -260,7 +260,7 @@ namespace ConnectCoreBLEConfigurator.ViewModels
 		{
 			foreach (AbstractSetting setting in category.Settings)
 			{
-				if (setting.Label.Equals(SETTING_CONNECT))
+				if (setting.Label.Equals(SETTING_ENABLE))
 					return bool.Parse(setting.Value.ToLower());
 			}
 			return false;
