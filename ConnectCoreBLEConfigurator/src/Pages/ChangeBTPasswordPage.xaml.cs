@@ -76,8 +76,8 @@ namespace ConnectCoreBLEConfigurator.Pages
                         // During guided setup, going back ends the process by disconnecting
                         // instead of returning to the previous page.
                         bool exit = await DisplayAlert(
-                        "Cancel getting started",
-                        "Navigating back will cancel the 'Getting Started' process. Do you want to continue? ",
+                        ConfigureNetworkPage.TITLE_CANCEL_GETTING_STARTED,
+                        ConfigureNetworkPage.MESSSAGE_CANCEL_GETTING_STARTED,
                         BUTTON_YES,
                         BUTTON_NO);
                         if (exit)
@@ -127,7 +127,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                         DisconnectDevice();
                         if (isGettingStarted)
                         {
-                            SoundUtils.PlayAudioFile("success.mp3");
+                            SoundUtils.PlayAudioFile(SoundUtils.SUCCESS_SOUND);
                             PopupWithIcon.DisplaySuccess(
                                 null,
                                 SUBTITLE_GETTING_STARTED_FINISH,
@@ -135,7 +135,7 @@ namespace ConnectCoreBLEConfigurator.Pages
                         }
                         else
                         {
-                            SoundUtils.PlayAudioFile("success_short.mp3");
+                            SoundUtils.PlayAudioFile(SoundUtils.SUCCESS_SHORT_SOUND);
                             PopupWithIcon.DisplaySuccess(
                                 null,
                                 TITLE_CHANGE_PASSWORD_SUCCESS,
